@@ -8,7 +8,8 @@ using FireSharp.Config;
 using FireSharp.Interfaces;
 using Transport_System.Reports;
 using Transport_System.Tools;
-using Transport_System.Tools.MyClasses;
+using static Transport_System.Tools.MyClasses;
+using MyTypes = Transport_System.Tools.MyTypes;
 using Thread = System.Threading.Thread;
 
 namespace Transport_System

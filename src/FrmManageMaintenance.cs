@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using CodeTecLib;
 using Transport_System.Tools;
-using Transport_System.Tools.MyEvents;
-using Transport_System.Tools.MyInformation;
-using Transport_System.Tools.MyTypes;
+using static Transport_System.Tools.MyEvents;
+using static Transport_System.Tools.MyInformation;
+using static Transport_System.Tools.MyTypes;
 
 namespace Transport_System
 {

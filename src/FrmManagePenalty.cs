@@ -36,7 +36,7 @@ namespace Transport_System
 
         private void btnAddDriver_Click(object sender, EventArgs e)
         {
-            if (!MyTools.HavePrivilege(MyPrivileges.Vehicle400.Driver, rasieError: true)) return;
+            if (!MyTools.HavePrivilege(MyPrivileges.Vehicle400.Driver, showMessage: true)) return;
             var a = new FrmDrivers();
             a.ShowDialog();
 

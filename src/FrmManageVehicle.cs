@@ -6,8 +6,9 @@ using CodeTecLib;
 using Transport_System.Data;
 using Transport_System.Properties;
 using Transport_System.Tools;
-using Transport_System.Tools.MyClasses;
-using Transport_System.Tools.MyInformation;
+using static Transport_System.Tools.MyClasses;
+using MyTypes = Transport_System.Tools.MyTypes;
+using static Transport_System.Tools.MyInformation;
 
 namespace Transport_System
 {

@@ -15,7 +15,6 @@ using Transport_System.Data;
 using Transport_System.Properties;
 using Transport_System.Tools;
 using ChooseVehichleEventArgs = Transport_System.Tools.MyEvents.ChooseVehichleEventArgs;
-using Msg = Transport_System.Tools.MyInformation.Msg;
 using State = Transport_System.Tools.MyTypes.State;
 
 #endregion
@@ -37,8 +36,8 @@ namespace Transport_System
         public FrmManageVehicleDocument(State state, int vehicleId = -1)
         {
             InitializeComponent();
-            this.FormStyle(false, false, false);
-            dataGridView1.DataGridViewStyle(true);
+            MyStyles.FormStyle(this, false, false, false);
+            MyStyles.DataGridViewStyle(dataGridView1, true);
             _state = state;
             VehicleId = vehicleId;
 
@@ -68,7 +67,7 @@ namespace Transport_System
             }
             catch (Exception e)
             {
-                Msg.ShowErrorMessageWithLog(e, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(e, true);
             }
         }
 
@@ -130,14 +129,14 @@ namespace Transport_System
                 _ctx.SaveChanges();
 
                 dataGridView1.Refresh();
-                Msg.ShowOkMessage();
+                MyInformation.Msg.ShowOkMessage();
 
 
                 Close();
             }
             catch (Exception ee)
             {
-                Msg.ShowErrorMessageWithLog(ee, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ee, true);
             }
         }
 
@@ -206,7 +205,7 @@ namespace Transport_System
             }
             catch (Exception ex)
             {
-                Msg.ShowErrorMessageWithLog(ex, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
             }
         }
 
@@ -237,7 +236,7 @@ namespace Transport_System
             {
                 // Any failure here, such as a file that is not a valid image, shows this same
                 // warning.
-                Msg.ShowWarningMessage(Resources.ChooseARowHeader);
+                MyInformation.Msg.ShowWarningMessage(Resources.ChooseARowHeader);
             }
         }
 
@@ -249,7 +248,7 @@ namespace Transport_System
             }
             catch (Exception)
             {
-                Msg.ShowWarningMessage(Resources.msg_ChooseTypeFirst);
+                MyInformation.Msg.ShowWarningMessage(Resources.msg_ChooseTypeFirst);
             }
         }
 
@@ -290,7 +289,7 @@ namespace Transport_System
             }
             catch (Exception ex)
             {
-                Msg.ShowErrorMessageWithLog(ex, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
             }
         }
 
@@ -340,7 +339,7 @@ namespace Transport_System
             }
             catch (Exception ex)
             {
-                Msg.ShowErrorMessageWithLog(ex, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
             }
         }
 
@@ -354,7 +353,7 @@ namespace Transport_System
             }
             catch (Exception ex)
             {
-                Msg.ShowErrorMessageWithLog(ex, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
             }
         }
 

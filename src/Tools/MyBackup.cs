@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Transport_System.Properties;
-using static MyInformation.Msg;
 
 namespace Transport_System.Tools
 {
@@ -94,7 +93,7 @@ namespace Transport_System.Tools
             }
             catch (Exception ex)
             {
-                ShowErrorMessageWithLog(ex, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
                 // The error is shown and logged, then rethrown, so callers still see the failure,
                 // unlike restore, which returns false.
                 throw;
@@ -146,7 +145,7 @@ namespace Transport_System.Tools
                 }
             }
             catch (Exception ex)
-            { ShowErrorMessageWithLog(ex, true); return false; }
+            { MyInformation.Msg.ShowErrorMessageWithLog(ex, true); return false; }
             finally { if (useProgress) _progress?.StopProgress(); }
             return true;
         }

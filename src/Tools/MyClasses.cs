@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Transport_System.Data;
 using Transport_System.Properties;
-using static MyInformation.Msg;
 
 namespace Transport_System.Tools
 {
@@ -114,7 +113,7 @@ namespace Transport_System.Tools
                     var privileges = login.privileges.Split(',').Select(int.Parse).ToList();
                     return privileges;
                 }
-                catch (Exception ex) { ShowErrorMessageWithLog(ex, true); return new List<int>(); }
+                catch (Exception ex) { MyInformation.Msg.ShowErrorMessageWithLog(ex, true); return new List<int>(); }
             }
         }
 

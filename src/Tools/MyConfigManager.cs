@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using static MyInformation.Msg;
 
 namespace Transport_System.Tools
 {
@@ -32,7 +31,7 @@ provider connection string='" + MyConnection.Connection(true) + "'";
                 ConfigurationManager.RefreshSection("connectionStrings");
                 #endregion
             }
-            catch (Exception ex) { ShowErrorMessageWithLog(ex, true); }
+            catch (Exception ex) { MyInformation.Msg.ShowErrorMessageWithLog(ex, true); }
         }
     }
 }

@@ -1,0 +1,22 @@
+namespace Transport_System.Reports
+{
+    partial class RptFinancialInfo
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.Name = "RptFinancialInfo";
+        }
+    }
+}
