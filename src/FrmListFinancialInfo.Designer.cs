@@ -2,20 +2,9 @@ namespace Transport_System
 {
     partial class FrmListFinancialInfo
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
+            this.lblTitle.Text = "Financial info";
             this.Name = "FrmListFinancialInfo";
         }
     }

@@ -2,20 +2,9 @@ namespace Transport_System
 {
     partial class FrmListTrasfers
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
+            this.lblTitle.Text = "Transfers";
             this.Name = "FrmListTrasfers";
         }
     }
