@@ -314,6 +314,10 @@ namespace Transport_System
             try
             {
                 _ctx = new MyEntities();
+                // Mono's grid reads the cells of EF proxies out of order: plain entities, and the header's
+                // vehicle loaded with its make and model (no lazy loading without proxies).
+                _ctx.Configuration.ProxyCreationEnabled = false;
+                _ctx.vehicles.Where(s => s.vehicle_id == VehicleId).Include(s => s.vehicle_make).Include(s => s.vehicle_model).Load();
                 _ctx.docs_vehicle.Load();
                 // Only others rows with type 4 feed the document-type combo, sorted by name.
                 othersBindingSource.DataSource =
