@@ -42,10 +42,15 @@ namespace CodeTecLib
         {
             if (ServiceIsRunning(serviceName)) return;
             var folder = string.IsNullOrEmpty(_binFolder) ? CodeTecFunctions.GetMySQL_BinPath() : _binFolder;
+            if (folder == "") return;
             var program = ServerPrograms.Select(p => Path.Combine(folder, p)).FirstOrDefault(File.Exists);
-            if (folder == "" || program == null) return;
+            if (program == null) return;
 
-            using (Process.Start(new ProcessStartInfo(program) { UseShellExecute = false, CreateNoWindow = true })) { }
+            // The server's output is read (and dropped) here, so the server does not hold this program's console.
+            var server = Process.Start(new ProcessStartInfo(program)
+            { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true });
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
             for (var i = 0; i < 30 && !ServiceIsRunning(serviceName); i++) Thread.Sleep(1000);
         }
     }

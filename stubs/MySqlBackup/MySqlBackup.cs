@@ -3,6 +3,7 @@
 // MySqlConnector connection with the connection string of the MySql.Data command's connection.
 using System;
 using System.IO;
+using System.Reflection;
 using Connector = MySqlConnector;
 
 namespace MySql.Data.MySqlClient
@@ -33,9 +34,11 @@ namespace MySql.Data.MySqlClient
         private void Run(Action action)
         {
             if (_command.Connection == null) throw new InvalidOperationException("The MySqlCommand has no connection.");
-            // An opened MySql.Data connection hides its password in ConnectionString; a clone carries it in full.
-            using (var clone = (MySqlConnection)_command.Connection.Clone())
-            using (var conn = new Connector.MySqlConnection(clone.ConnectionString))
+            // An opened MySql.Data connection leaves the password out of ConnectionString (and so do its clones);
+            // its internal Settings keep the whole connection string.
+            var settings = (MySqlConnectionStringBuilder)typeof(MySqlConnection)
+                .GetProperty("Settings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_command.Connection);
+            using (var conn = new Connector.MySqlConnection(settings.ConnectionString))
             {
                 conn.Open();
                 _connectorCommand.Connection = conn;

@@ -10,7 +10,7 @@ using System.Xml;
 
 namespace DpapiProtectedConfiguration
 {
-    public class ProtectedDataConfigurationProvider : ProtectedConfigurationProvider
+    public class DpapiProtectedConfigurationProvider : ProtectedConfigurationProvider
     {
         public override XmlNode Encrypt(XmlNode node)
         {
@@ -20,7 +20,9 @@ namespace DpapiProtectedConfiguration
 
         public override XmlNode Decrypt(XmlNode encryptedNode)
         {
-            var value = encryptedNode.SelectSingleNode("CipherData/CipherValue")
+            // Mono hands over the document whose root is <EncryptedData>; .NET hands over that element.
+            var encrypted = encryptedNode is XmlDocument document ? document.DocumentElement : encryptedNode;
+            var value = encrypted.SelectSingleNode("CipherData/CipherValue")
                         ?? throw new ConfigurationErrorsException("The protected section has no CipherData/CipherValue.");
             var clear = ProtectedData.Unprotect(Convert.FromBase64String(value.InnerText), null, DataProtectionScope.LocalMachine);
             return Load(Encoding.UTF8.GetString(clear));
