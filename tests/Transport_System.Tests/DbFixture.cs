@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Linq;
 using CodeTecLib;
 using Transport_System.Data;
@@ -18,8 +20,12 @@ namespace Transport_System.Tests
     {
         public DbFixture()
         {
-            var port = Environment.GetEnvironmentVariable("TS_DB_PORT");
-            if (!string.IsNullOrEmpty(port)) MyConnection.Port = uint.Parse(port);
+            // The port goes into the config file before anything reads it: Mono does not re-read
+            // connection strings that MyConfigManager saves later in the same process.
+            var port = Environment.GetEnvironmentVariable("TS_DB_PORT") ?? "3306";
+            var config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "port=[0-9]+", "port=" + port));
+            MyConnection.Port = uint.Parse(port);
             CodeTecMessage.TestAnswer = System.Windows.Forms.DialogResult.Yes;
             MyConnection.ExecuteQuery(MyConnection.Connection(false), "DROP DATABASE IF EXISTS `transport`;");
             MyConnection.ExecuteQuery(MyConnection.Connection(false), MyConnection.Query);
