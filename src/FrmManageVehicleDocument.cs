@@ -63,7 +63,10 @@ namespace Transport_System
                 // Local holds only what docs_vehicle.Load() brought in at form load, plus rows
                 // added since. This filter never queries the database.
                 _docs = _ctx.docs_vehicle.Local.Where(s => s.vehicle_id == vehicleId).ToList();
+                // Bound afresh: Mono's grid fails resetting its rows while it edits a combo box cell.
+                dataGridView1.DataSource = null;
                 docsvehicleBindingSource.DataSource = _docs;
+                dataGridView1.DataSource = docsvehicleBindingSource;
             }
             catch (Exception e)
             {
@@ -167,7 +170,7 @@ namespace Transport_System
                 {
                     imgImage.Image = null;
 
-                    if (dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value != null)
+                    if (dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value is byte[])
                     {
                         var ms = new MemoryStream((Byte[])dataGridView1.Rows[e.RowIndex]
                             .Cells[imageDataGridViewImageColumn.Index].Value);
