@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using CodeTecLib;
 using Transport_System.Data;
+using Transport_System.Properties;
 using Transport_System.Tools;
 using Xunit;
 
@@ -10,15 +12,18 @@ namespace Transport_System.Tests
     [Collection("db")]
     public class VehicleTests
     {
-        /// <summary>A vehicle with its make, model, company and point, added through MyEntities.</summary>
+        /// <summary>A vehicle with its own make, model and point (company 1), added through MyEntities.</summary>
         private static vehicles AddVehicle(string reference)
         {
             using (var db = new MyEntities())
             {
                 var make = new vehicle_make { make_name = "Make " + reference };
-                var model = new vehicle_model { model_name = "Model " + reference, vehicle_make = make };
-                var point = new points_info { name = "Point " + reference, company_id = 1 };
-                var vehicle = new vehicles { @ref = reference, vehicle_make = make, vehicle_model = model, points_info = point, company_id = 1, type_of_vehicle = 7, type_of_fuel = 8 };
+                var vehicle = new vehicles
+                {
+                    @ref = reference, vehicle_make = make, company_id = 1, type_of_vehicle = 7, type_of_fuel = 8,
+                    vehicle_model = new vehicle_model { model_name = "Model " + reference, vehicle_make = make },
+                    points_info = new points_info { name = "Point " + reference, company_id = 1 }
+                };
                 db.vehicles.Add(vehicle);
                 db.SaveChanges();
                 return vehicle;
@@ -27,48 +32,123 @@ namespace Transport_System.Tests
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        /// <summary>When the picker opens (as a dialog), searches for the reference and presses OK.</summary>
-        private static void PickWhenOpen(string reference)
+        /// <summary>Runs <paramref name="act"/> on the next <typeparamref name="T"/> shown as a dialog.</summary>
+        private static void WhenOpen<T>(Action<T> act) where T : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                var picker = Application.OpenForms.OfType<FrmChooseVehicle>().FirstOrDefault(f => f.Visible);
-                if (picker == null) return;
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
                 Application.Idle -= idle;
-                Find<TextBox>(picker, "txtSearch").Text = reference;
-                Find<Button>(picker, "btnOk").PerformClick();
+                act(form);
+                // A form the action left open (a refused save) is closed, so the test goes on to its checks.
+                if (form.Visible) form.Close();
             };
             Application.Idle += idle;
         }
 
-        [Fact]
-        public void PickerReturnsTheChosenVehicleToAManageScreen()
+        /// <summary>Presses the browse button in the screen's txtRef; the picker chooses <paramref name="reference"/> or is closed.</summary>
+        private static void Pick(Form screen, string reference)
         {
-            var vehicle = AddVehicle("P100");
-            AddVehicle("P200");
-            int driver;
+            WhenOpen<FrmChooseVehicle>(p =>
+            {
+                Find<TextBox>(p, "txtSearch").Text = reference ?? "";
+                Find<Button>(p, reference == null ? "btnClose" : "btnOk").PerformClick();
+            });
+            ((Button)Find<TextBox>(screen, "txtRef").Controls[0]).PerformClick();
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void PickerReturnsTheChosenVehicleToAManageScreen(bool choose)
+        {
+            var vehicle = AddVehicle("P100" + choose);
+            AddVehicle("P200" + choose);
+            var driver = new drivers { driver_name = "Driver P", company_id = 1 };
             using (var db = new MyEntities())
             {
-                var d = db.drivers.Add(new drivers { driver_name = "Driver P", company_id = 1 });
+                db.drivers.Add(driver);
                 db.SaveChanges();
-                driver = d.driver_id;
             }
 
             using (var frm = new FrmManageAccident(MyTypes.State.Insert))
             {
                 frm.Show();
                 Application.DoEvents();
-                var txtRef = Find<TextBox>(frm, "txtRef");
-                PickWhenOpen("P100");
-                ((Button)txtRef.Controls[0]).PerformClick();
-                Assert.Equal("P100", txtRef.Text);
-                Find<ComboBox>(frm, "cbxDriver").SelectedValue = driver;
+                Pick(frm, choose ? vehicle.@ref : null);
+                Assert.Equal(choose ? vehicle.@ref : "", Find<TextBox>(frm, "txtRef").Text);
+                Find<ComboBox>(frm, "cbxDriver").SelectedValue = driver.driver_id;
                 Find<Button>(frm, "btnSave").PerformClick();
             }
 
             using (var db = new MyEntities())
-                Assert.True(db.accident.Any(a => a.vehicle_id == vehicle.vehicle_id && a.driver_id == driver));
+                Assert.Equal(choose, db.accident.Any(a => a.vehicle_id == vehicle.vehicle_id && a.driver_id == driver.driver_id));
+        }
+
+        [Fact]
+        public void VehicleAddedAndEditedThroughTheList()
+        {
+            var edited = AddVehicle("L100");
+            using (var host = new Form())
+            {
+                var list = new FrmVehicleList { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                host.Show();
+
+                WhenOpen<FrmManageVehicle>(f =>
+                {
+                    Find<TextBox>(f, "txtRef").Text = "L200";
+                    Find<ComboBox>(f, "cbxMake").SelectedValue = edited.make_id;
+                    Find<ComboBox>(f, "cbxCompany").SelectedValue = 1;
+                    // Models and points are listed when their box is entered, as a user does.
+                    Find<ComboBox>(f, "cbxModel").Focus();
+                    Find<ComboBox>(f, "cbxPoint").Focus();
+                    Find<Button>(f, "btnSave").PerformClick();
+                });
+                Find<Button>(list, "btnAdd").PerformClick();
+
+                Find<TextBox>(list, "txtSearch").Text = "L100";
+                WhenOpen<FrmManageVehicle>(f =>
+                {
+                    Find<TextBox>(f, "txtPlate").Text = "Plate L100";
+                    Find<Button>(f, "btnSave").PerformClick();
+                });
+                Find<Button>(list, "btnEdit").PerformClick();
+
+                Find<TextBox>(list, "txtSearch").Text = "L";
+                var shown = Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (view_vehicles)r.DataBoundItem).ToList();
+                Assert.Contains(shown, v => v.Ref == "L200" && v.model_id == edited.model_id && v.company_id == 1);
+                Assert.Contains(shown, v => v.Ref == "L100" && v.Plate == "Plate L100");
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void DeleteRefusesAVehicleWithAnAccident(bool withAccident)
+        {
+            var vehicle = AddVehicle("D100" + withAccident);
+            if (withAccident)
+                using (var db = new MyEntities())
+                {
+                    db.accident.Add(new accident { vehicle_id = vehicle.vehicle_id });
+                    db.SaveChanges();
+                }
+            using (var host = new Form())
+            {
+                var list = new FrmVehicleList { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                host.Show();
+                Find<TextBox>(list, "txtSearch").Text = vehicle.@ref;
+                CodeTecMessage.LastMessage = null;
+                Find<Button>(list, "btnDelete").PerformClick();
+            }
+
+            using (var db = new MyEntities())
+                Assert.Equal(withAccident, db.vehicles.Any(v => v.vehicle_id == vehicle.vehicle_id));
+            Assert.Equal(withAccident, CodeTecMessage.LastMessage == Resources.SorryVehicleTransactionsIsNotEmpty);
         }
     }
 }
