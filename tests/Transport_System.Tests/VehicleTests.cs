@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CodeTecLib;
@@ -149,6 +150,49 @@ namespace Transport_System.Tests
             using (var db = new MyEntities())
                 Assert.Equal(withAccident, db.vehicles.Any(v => v.vehicle_id == vehicle.vehicle_id));
             Assert.Equal(withAccident, CodeTecMessage.LastMessage == Resources.SorryVehicleTransactionsIsNotEmpty);
+        }
+   
+        [Fact]
+        public void ImportAddsTheGoodRowsAndTellsWhyTheOthersAreRefused()
+        {
+            AddVehicle("IMP");
+            using (var db = new MyEntities())
+            {
+                db.vehicle_make.Add(new vehicle_make { make_name = "Twice IMP" });
+                db.vehicle_make.Add(new vehicle_make { make_name = "Twice IMP" });
+                db.companies.Add(new companies { name = "Other IMP" });
+                db.SaveChanges();
+            }
+            var file = Path.Combine(Path.GetTempPath(), "vehicles-import-test.csv");
+            File.WriteAllLines(file, new[]
+            {
+                "Ref,Plate,Name,Model,Year,Type,Fuel,Notes,Company,Point",
+                "I1,\"12,34\",Make IMP,Model IMP,2020,Truck,Diesel,good,Elvevo,Point IMP",
+                "I2,,Twice IMP,Model IMP,,Truck,Diesel,,Elvevo,Point IMP",
+                "I3,,Make IMP,Model IMP,,Truck,Diesel,,Nobody IMP,Point IMP",
+                "I4,,Make IMP,Model IMP,,Truck,Diesel,,Other IMP,Point IMP",
+                "I5,,Make IMP,Model IMP,,Truck,Petrol,,Elvevo,Point IMP",
+                "IMP,,Make IMP,Model IMP,,Truck,Diesel,,Elvevo,Point IMP"
+            });
+
+            using (var frm = new frmImport_Vehicles())
+            {
+                frm.Show();
+                frm.OpenFile(file);
+                Find<Button>(frm, "btnImport").PerformClick();
+                var results = Find<DataGridView>(frm, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colResult"].Value).ToList();
+                Assert.Equal(new[] { Resources.saved, Resources.VehicleNameDoesNotExist, Resources.CompanyIDNotFound,
+                    Resources.clsVehicle_Get_Point_ID_NoPointForThisVehicle, Resources.NoReferenceForThisID }, results.Take(5));
+                Assert.Contains("Duplicate entry 'IMP'", results[5]);
+            }
+
+            using (var db = new MyEntities())
+            {
+                var v = db.view_vehicles.Single(s => s.Ref == "I1");
+                Assert.Equal(("12,34", "Make IMP", "Model IMP", 2020, "Truck", "Diesel", "good", "Elvevo", "Point IMP"),
+                    (v.Plate, v.Name, v.Model, v.Year.Value, v.Type, v.Fuel, v.Notes, v.Company, v.Point));
+                Assert.Equal(2, db.vehicles.Count(s => s.@ref.StartsWith("I"))); // I1 and IMP
+            }
         }
     }
 }
