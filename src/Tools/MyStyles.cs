@@ -23,6 +23,8 @@ namespace Transport_System.Tools
             gridView.ColumnHeadersDefaultCellStyle.Font = new Font("Tahoma", 9, FontStyle.Bold);
             gridView.Font = new Font("Tahoma", 9, FontStyle.Bold);
             if (editMode) gridView.EditMode = DataGridViewEditMode.EditOnEnter;
+            // Mono's image cells cannot format a null value (a row without an image): none is shown.
+            gridView.CellFormatting += (s, e) => { if (e.Value == null && e.DesiredType == typeof(Image)) e.FormattingApplied = true; };
         }
 
         public static void FormStyle(Form form, bool maximizedState = false, bool showHelp = false, bool isMain = false)
