@@ -103,10 +103,10 @@ namespace Transport_System
                 // edit could be missed by the checks below.
                 Validate();
 
-                // This loop walks a copy of Local, because removing from Local while enumerating
-                // it would throw. Removing a stored entity makes SaveChanges delete its row, and
+                // This loop walks the chosen vehicle's documents only (the rows shown), not all of
+                // Local. Removing a stored entity makes SaveChanges delete its row, and
                 // removing a new one discards it.
-                foreach (var a in _ctx.docs_vehicle.Local.ToList())
+                foreach (var a in _docs.ToList())
                 {
                     if (a.type_of_document_id == null)
                     {

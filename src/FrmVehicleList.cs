@@ -89,7 +89,11 @@ namespace Transport_System
         {
             if (Current == null || !MyTools.AllowAddTranx()) return;
             if (!MyTools.HavePrivilege(MyPrivileges.Vehicle400.VehicleDocs)) return;
-            new FrmManageVehicleDocument(MyTypes.State.Update, Current.vehicle_id).ShowDialog();
+            // The header is set here too: the screen fills it only from a document already saved.
+            var frm = new FrmManageVehicleDocument(MyTypes.State.Update, Current.vehicle_id);
+            frm.txtRef.Text = Current.Ref;
+            frm.txtVehicle.Text = Current.Name + @" " + Current.Model;
+            frm.ShowDialog();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)

@@ -194,5 +194,41 @@ namespace Transport_System.Tests
                 Assert.Equal(2, db.vehicles.Count(s => s.@ref.StartsWith("I"))); // I1 and IMP
             }
         }
+   
+        [Fact]
+        public void DocumentsOfTheListedVehicleAreSavedLeavingOtherVehiclesDocuments()
+        {
+            var other = AddVehicle("DOC1");
+            var vehicle = AddVehicle("DOC2");
+            using (var db = new MyEntities())
+            {
+                db.docs_vehicle.Add(new docs_vehicle { vehicle_id = other.vehicle_id, type_of_document_id = 4, signal_date = DateTime.Today, finished_date = DateTime.Today });
+                db.SaveChanges();
+            }
+            using (var host = new Form())
+            {
+                var list = new FrmVehicleList { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                host.Show();
+                Find<TextBox>(list, "txtSearch").Text = vehicle.@ref;
+                WhenOpen<FrmManageVehicleDocument>(f =>
+                {
+                    var grid = Find<DataGridView>(f, "dataGridView1");
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["typeofdocumentidDataGridViewTextBoxColumn"];
+                    var row = grid.CurrentRow;
+                    row.Cells["typeofdocumentidDataGridViewTextBoxColumn"].Value = 5;
+                    row.Cells["signal_date"].Value = DateTime.Today;
+                    row.Cells["finisheddateDataGridViewTextBoxColumn"].Value = DateTime.Today.AddYears(1);
+                    Find<Button>(f, "btnSave").PerformClick();
+                });
+                Find<Button>(list, "btnDocuments").PerformClick();
+            }
+
+            using (var db = new MyEntities())
+            {
+                Assert.Equal(new int?[] { 4 }, db.docs_vehicle.Where(d => d.vehicle_id == other.vehicle_id).Select(d => d.type_of_document_id));
+                Assert.Equal(new int?[] { 5 }, db.docs_vehicle.Where(d => d.vehicle_id == vehicle.vehicle_id).Select(d => d.type_of_document_id));
+            }
+        }
     }
 }
