@@ -89,6 +89,26 @@ namespace Transport_System.Tests
         }
 
         [Fact]
+        public void FinancialInfoIsSavedAndASecondOneForTheVehicleRefused()
+        {
+            var vehicle = AddVehicle("F100");
+            foreach (var value in new[] { "1000", "2000" })
+                using (var frm = new FrmManageFinancialInfo(MyTypes.State.Insert))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pick(frm, vehicle.@ref);
+                    Find<TextBox>(frm, "txtValue").Text = value;
+                    CodeTecMessage.LastMessage = null;
+                    Find<Button>(frm, "btnSave").PerformClick();
+                }
+
+            Assert.Equal(Resources.FinancialInformationForThisRefAlreadyExists, CodeTecMessage.LastMessage);
+            using (var db = new MyEntities())
+                Assert.Equal(new double?[] { 1000 }, db.financial_info_of_vehicles.Where(f => f.vehicle_id == vehicle.vehicle_id).Select(f => f.value_of_vehicle));
+        }
+
+        [Fact]
         public void VehicleAddedAndEditedThroughTheList()
         {
             var edited = AddVehicle("L100");
