@@ -33,9 +33,7 @@ namespace Transport_System
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.viewVehiclesBindingSource)).BeginInit();
             this.SuspendLayout();
-            // 
             // tblMain
-            // 
             this.tblMain.ColumnCount = 2;
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -51,22 +49,16 @@ namespace Transport_System
             this.tblMain.SetColumnSpan(this.dataGridView1, 2);
             this.tblMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblMain.Name = "tblMain";
-            // 
             // lblSearch
-            // 
             this.lblSearch.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.lblSearch.AutoSize = true;
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Text = "Search";
-            // 
             // txtSearch
-            // 
             this.txtSearch.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
-            // 
             // dataGridView1
-            // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AutoGenerateColumns = false;
@@ -85,9 +77,7 @@ namespace Transport_System
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
-            // 
             // columns
-            // 
             this.colRef.DataPropertyName = "Ref";
             this.colRef.HeaderText = "Ref";
             this.colRef.Name = "colRef";
@@ -106,30 +96,22 @@ namespace Transport_System
             this.colPoint.DataPropertyName = "Point";
             this.colPoint.HeaderText = "Point";
             this.colPoint.Name = "colPoint";
-            // 
             // viewVehiclesBindingSource
-            // 
             this.viewVehiclesBindingSource.DataSource = typeof(Transport_System.Data.view_vehicles);
-            // 
             // btnClose
-            // 
             this.btnClose.AutoSize = true;
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnClose.ForeColor = System.Drawing.Color.Red;
             this.btnClose.Name = "btnClose";
             this.btnClose.Text = "Close";
-            // 
             // btnOk
-            // 
             this.btnOk.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.btnOk.AutoSize = true;
             this.btnOk.ForeColor = System.Drawing.Color.Blue;
             this.btnOk.Name = "btnOk";
             this.btnOk.Text = "OK";
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
-            // 
             // FrmChooseVehicle
-            // 
             this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(760, 460);
             this.Controls.Add(this.tblMain);

@@ -29,9 +29,7 @@ namespace Transport_System
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.viewVehiclesBindingSource)).BeginInit();
             this.SuspendLayout();
-            // 
             // pnlTop
-            // 
             this.pnlTop.AutoSize = true;
             this.pnlTop.Controls.Add(this.btnAdd);
             this.pnlTop.Controls.Add(this.btnEdit);
@@ -41,53 +39,39 @@ namespace Transport_System
             this.pnlTop.Controls.Add(this.txtSearch);
             this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTop.Name = "pnlTop";
-            // 
             // btnAdd
-            // 
             this.btnAdd.AutoSize = true;
             this.btnAdd.ForeColor = System.Drawing.Color.Blue;
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Text = "Add";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
-            // 
             // btnEdit
-            // 
             this.btnEdit.AutoSize = true;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Text = "Edit";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
-            // 
             // btnDelete
-            // 
             this.btnDelete.AutoSize = true;
             this.btnDelete.ForeColor = System.Drawing.Color.Red;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Text = "Delete";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-            // 
             // btnDocuments
-            // 
             this.btnDocuments.AutoSize = true;
             this.btnDocuments.Name = "btnDocuments";
             this.btnDocuments.Text = "Documents";
             this.btnDocuments.Click += new System.EventHandler(this.btnDocuments_Click);
-            // 
             // lblSearch
-            // 
             this.lblSearch.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.lblSearch.AutoSize = true;
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Text = "Search";
-            // 
             // txtSearch
-            // 
             this.txtSearch.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(250, 22);
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
-            // 
             // dataGridView1
-            // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.DataSource = this.viewVehiclesBindingSource;
@@ -98,13 +82,9 @@ namespace Transport_System
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
-            // 
             // viewVehiclesBindingSource
-            // 
             this.viewVehiclesBindingSource.DataSource = typeof(Transport_System.Data.view_vehicles);
-            // 
             // FrmVehicleList
-            // 
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.pnlTop);
             this.Name = "FrmVehicleList";

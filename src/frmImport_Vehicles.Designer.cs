@@ -24,32 +24,24 @@ namespace Transport_System
             this.pnlTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
-            // 
             // pnlTop
-            // 
             this.pnlTop.AutoSize = true;
             this.pnlTop.Controls.Add(this.btnOpen);
             this.pnlTop.Controls.Add(this.btnImport);
             this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTop.Name = "pnlTop";
-            // 
             // btnOpen
-            // 
             this.btnOpen.AutoSize = true;
             this.btnOpen.Name = "btnOpen";
             this.btnOpen.Text = "Open CSV file";
             this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
-            // 
             // btnImport
-            // 
             this.btnImport.AutoSize = true;
             this.btnImport.ForeColor = System.Drawing.Color.Blue;
             this.btnImport.Name = "btnImport";
             this.btnImport.Text = "Import";
             this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
-            // 
             // dataGridView1
-            // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -58,18 +50,12 @@ namespace Transport_System
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersVisible = false;
-            // 
             // colResult
-            // 
             this.colResult.HeaderText = "Result";
             this.colResult.Name = "colResult";
-            // 
             // dlgOpen
-            // 
             this.dlgOpen.Filter = "CSV files (*.csv)|*.csv";
-            // 
             // frmImport_Vehicles
-            // 
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.pnlTop);

@@ -171,7 +171,7 @@ namespace Transport_System.Tests
                 Assert.Equal(withAccident, db.vehicles.Any(v => v.vehicle_id == vehicle.vehicle_id));
             Assert.Equal(withAccident, CodeTecMessage.LastMessage == Resources.SorryVehicleTransactionsIsNotEmpty);
         }
-   
+
         [Fact]
         public void ImportAddsTheGoodRowsAndTellsWhyTheOthersAreRefused()
         {
@@ -214,7 +214,7 @@ namespace Transport_System.Tests
                 Assert.Equal(2, db.vehicles.Count(s => s.@ref.StartsWith("I"))); // I1 and IMP
             }
         }
-   
+
         [Fact]
         public void DocumentsOfTheListedVehicleAreSavedLeavingOtherVehiclesDocuments()
         {
