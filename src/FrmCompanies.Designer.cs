@@ -1,22 +1,21 @@
+using System.Windows.Forms;
+
 namespace Transport_System
 {
     partial class FrmCompanies
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        private DataGridViewTextBoxColumn colName;
+        private DataGridViewTextBoxColumn colPhone;
+        private DataGridViewTextBoxColumn colEmail;
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            this.Name = "FrmCompanies";
+            colName = new DataGridViewTextBoxColumn { DataPropertyName = "name", HeaderText = "Name", Name = "colName" };
+            colPhone = new DataGridViewTextBoxColumn { DataPropertyName = "phone", HeaderText = "Phone", Name = "colPhone" };
+            colEmail = new DataGridViewTextBoxColumn { DataPropertyName = "email", HeaderText = "Email", Name = "colEmail" };
+            dataGridView1.Columns.AddRange(colName, colPhone, colEmail);
+            Name = "FrmCompanies";
+            Text = "Companies";
         }
     }
 }

@@ -1,16 +1,18 @@
-using System;
-using System.Windows.Forms;
-using Transport_System.Tools;
+using System.Data.Entity;
 
 namespace Transport_System
 {
-    public partial class FrmCompanies : Form
+    public partial class FrmCompanies : FrmLookup
     {
-        public int LastId { get; private set; }
-
         public FrmCompanies()
         {
             InitializeComponent();
+        }
+
+        protected override void LoadRows()
+        {
+            Ctx.companies.Load();
+            bindingSource1.DataSource = Ctx.companies.Local.ToBindingList();
         }
     }
 }

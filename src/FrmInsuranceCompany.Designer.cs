@@ -1,22 +1,21 @@
+using System.Windows.Forms;
+
 namespace Transport_System
 {
     partial class FrmInsuranceCompany
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        private DataGridViewTextBoxColumn colName;
+        private DataGridViewTextBoxColumn colEmail;
+        private DataGridViewTextBoxColumn colPhone;
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            this.Name = "FrmInsuranceCompany";
+            colName = new DataGridViewTextBoxColumn { DataPropertyName = "name", HeaderText = "Name", Name = "colName" };
+            colEmail = new DataGridViewTextBoxColumn { DataPropertyName = "email", HeaderText = "Email", Name = "colEmail" };
+            colPhone = new DataGridViewTextBoxColumn { DataPropertyName = "phone", HeaderText = "Phone", Name = "colPhone" };
+            dataGridView1.Columns.AddRange(colName, colEmail, colPhone);
+            Name = "FrmInsuranceCompany";
+            Text = "Insurance companies";
         }
     }
 }

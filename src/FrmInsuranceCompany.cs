@@ -1,16 +1,18 @@
-using System;
-using System.Windows.Forms;
-using Transport_System.Tools;
+using System.Data.Entity;
 
 namespace Transport_System
 {
-    public partial class FrmInsuranceCompany : Form
+    public partial class FrmInsuranceCompany : FrmLookup
     {
-        public int LastId { get; private set; }
-
         public FrmInsuranceCompany()
         {
             InitializeComponent();
+        }
+
+        protected override void LoadRows()
+        {
+            Ctx.insurance_companies.Load();
+            bindingSource1.DataSource = Ctx.insurance_companies.Local.ToBindingList();
         }
     }
 }

@@ -1,22 +1,17 @@
+using System.Windows.Forms;
+
 namespace Transport_System
 {
     partial class FrmVehicleMake
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        private DataGridViewTextBoxColumn colName;
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            this.Name = "FrmVehicleMake";
+            colName = new DataGridViewTextBoxColumn { DataPropertyName = "make_name", HeaderText = "Make", Name = "colName" };
+            dataGridView1.Columns.AddRange(colName);
+            Name = "FrmVehicleMake";
+            Text = "Vehicle makes";
         }
     }
 }
