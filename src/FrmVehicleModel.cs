@@ -1,16 +1,22 @@
-using System;
-using System.Windows.Forms;
+using System.Data.Entity;
+using System.Linq;
 using Transport_System.Tools;
 
 namespace Transport_System
 {
-    public partial class FrmVehicleModel : Form
+    public partial class FrmVehicleModel : FrmLookup
     {
-        public int LastId { get; private set; }
-
         public FrmVehicleModel()
         {
             InitializeComponent();
+            NameColumn = MyClasses.Model.Name;
+        }
+
+        protected override void LoadRows()
+        {
+            colMake.DataSource = Ctx.vehicle_make.OrderBy(s => s.make_name).ToList();
+            Ctx.vehicle_model.Load();
+            bindingSource1.DataSource = Ctx.vehicle_model.Local.ToBindingList();
         }
     }
 }
