@@ -74,9 +74,10 @@ namespace Transport_System
         {
             try
             {
-                // Validate pushes the cell still being edited into its entity, so the last typed
-                // value is part of the save.
+                // Validate (and EndEdit, which Mono needs) pushes the cell still being edited into
+                // its entity, so the last typed value is part of the save.
                 Validate();
+                dataGridView1.EndEdit();
                 _ctx.SaveChanges();
 
                 dataGridView1.Refresh();
