@@ -167,7 +167,7 @@ namespace Transport_System
                 {
                     imgImage.Image = null;
 
-                    if (dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value != null)
+                    if (dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value is byte[])
                     {
                         var ms = new MemoryStream((Byte[])dataGridView1.Rows[e.RowIndex]
                             .Cells[imageDataGridViewImageColumn.Index].Value);
