@@ -13,9 +13,6 @@ namespace CodeTecLib
         /// <summary>Mails the error log written by CodeTecMessage.ShowErrorMessageWithLog to <paramref name="to"/>.</summary>
         public void SendErrorLogsByEmail(string to, string productName, string companyName)
         {
-            var pickup = Path.Combine(Application.StartupPath, "MailPickup");
-            Directory.CreateDirectory(pickup);
-
             using (var mail = new MailMessage(new MailAddress("errors@localhost", productName), new MailAddress(to)))
             {
                 mail.Subject = $"{productName} error log ({companyName})";
@@ -25,9 +22,17 @@ namespace CodeTecLib
                 else
                     mail.Body += Environment.NewLine + "No error has been logged.";
 
-                using (var smtp = new SmtpClient { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = pickup })
-                    smtp.Send(mail);
+                Send(mail);
             }
+        }
+
+        /// <summary>Sends a composed message (delivered to the pickup folder).</summary>
+        public void Send(MailMessage mail)
+        {
+            var pickup = Path.Combine(Application.StartupPath, "MailPickup");
+            Directory.CreateDirectory(pickup);
+            using (var smtp = new SmtpClient { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = pickup })
+                smtp.Send(mail);
         }
     }
 }
