@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace Transport_System
 {
     partial class FrmAbout
@@ -15,8 +17,52 @@ namespace Transport_System
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            this.Name = "FrmAbout";
+            tableLayoutPanel1 = new TableLayoutPanel();
+            lblProduct = new Label();
+            lblVersion = new Label();
+            lblCompany = new Label();
+            btnOk = new Button();
+            tableLayoutPanel1.SuspendLayout();
+            SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            FrmSplash.AddRows(tableLayoutPanel1, null, btnOk, ("Product", lblProduct), ("Version", lblVersion), ("Company", lblCompany), (null, null));
+            // 
+            // lblProduct
+            // 
+            lblProduct.Name = "lblProduct";
+            // 
+            // lblVersion
+            // 
+            lblVersion.Name = "lblVersion";
+            // 
+            // btnOk
+            // 
+            btnOk.Image = Properties.Resources.img_Ok;
+            btnOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            btnOk.Size = new System.Drawing.Size(110, 34);
+            btnOk.Text = "OK";
+            btnOk.Click += btnOk_Click;
+            // 
+            // FrmAbout
+            // 
+            AcceptButton = btnOk;
+            CancelButton = btnOk;
+            ClientSize = new System.Drawing.Size(420, 170);
+            Controls.Add(tableLayoutPanel1);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            Name = "FrmAbout";
+            Text = "About";
+            tableLayoutPanel1.ResumeLayout(false);
+            tableLayoutPanel1.PerformLayout();
+            ResumeLayout(false);
         }
+
+        private TableLayoutPanel tableLayoutPanel1;
+        private Label lblProduct;
+        private Label lblVersion;
+        private Label lblCompany;
+        private Button btnOk;
     }
 }

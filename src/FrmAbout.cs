@@ -4,11 +4,23 @@ using Transport_System.Tools;
 
 namespace Transport_System
 {
+    /// <summary>
+    /// Shows the product name, version and company written in the assembly's attributes.
+    /// </summary>
     public partial class FrmAbout : Form
     {
         public FrmAbout()
         {
             InitializeComponent();
+            MyStyles.FormStyle(this, false, false, false);
+            lblProduct.Text = Application.ProductName;
+            lblVersion.Text = Application.ProductVersion;
+            lblCompany.Text = Application.CompanyName;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
