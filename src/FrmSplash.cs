@@ -63,6 +63,7 @@ namespace Transport_System
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(Settings.Default.DefaultLanguage);
 
                 var frm = new FrmMain();
+                frm.txtUsername.Text = user.username;
                 frm.FormClosed += (s, a) => Close();
                 Hide();
                 frm.Show();

@@ -56,6 +56,7 @@ namespace Transport_System.Tests
                 Assert.NotNull(main);
                 Assert.False(splash.Visible);
                 Assert.Equal("admin", MyInformation.User.username);
+                Assert.Equal("admin", main.txtUsername.Text);
                 Assert.Equal("ElveVo", MyInformation.Info.store_name);
                 Assert.Equal(33, MyInformation.Privileges.Count);
                 Assert.Equal(2, MyInformation.Currencies.Count);
