@@ -34,6 +34,7 @@ namespace Transport_System
             // txtTo
             // 
             txtTo.ReadOnly = true;
+            txtTo.TabStop = false;
             txtTo.Text = "support@vendor.example";
             // 
             // txtFrom

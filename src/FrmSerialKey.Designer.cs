@@ -33,6 +33,7 @@ namespace Transport_System
             // 
             txtSerial.Name = "txtSerial";
             txtSerial.ReadOnly = true;
+            txtSerial.TabStop = false;
             // 
             // txtKey
             // 
