@@ -776,7 +776,10 @@ namespace Transport_System
             Controls.Clear();
             Properties.Settings.Default.DefaultLanguage = language;
             Properties.Settings.Default.Save();
+            // InitializeComponent wires FormClosing again; a second handler would swallow Exit.
+            FormClosing -= frmMain_FormClosing;
             this.InitializeComponent();
+            txtUsername.Text = MyInformation.User.username;
             LoadData();
         }
     }
