@@ -72,25 +72,30 @@ namespace Transport_System
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            var refused = new StringBuilder();
-            foreach (DataGridViewRow r in dataGridView1.Rows)
+            try
             {
-                if (!MyTools.AllowAddTranx()) break;
-                var row = ((DataRowView)r.DataBoundItem).Row;
-                string result;
-                try
+                var refused = new StringBuilder();
+                foreach (DataGridViewRow r in dataGridView1.Rows)
                 {
-                    using (var ctx = new MyEntities())
-                        result = Import(ctx, row);
+                    if (!MyTools.AllowAddTranx()) break;
+                    var row = ((DataRowView)r.DataBoundItem).Row;
+                    string result;
+                    try
+                    {
+                        using (var ctx = new MyEntities())
+                            result = Import(ctx, row);
+                    }
+                    catch (Exception ex)
+                    { result = ex.GetBaseException().Message; }
+                    r.Cells[colResult.Index].Value = result;
+                    if (result != Resources.saved) refused.AppendLine(row["Ref"] + @": " + result);
                 }
-                catch (Exception ex)
-                { result = ex.GetBaseException().Message; }
-                r.Cells[colResult.Index].Value = result;
-                if (result != Resources.saved) refused.AppendLine(row["Ref"] + @": " + result);
+                dataGridView1.AutoResizeColumns();
+                if (refused.Length == 0) MyInformation.Msg.ShowOkMessage();
+                else MyInformation.Msg.ShowWarningMessage(refused.ToString());
             }
-            dataGridView1.AutoResizeColumns();
-            if (refused.Length == 0) MyInformation.Msg.ShowOkMessage();
-            else MyInformation.Msg.ShowWarningMessage(refused.ToString());
+            catch (Exception ex)
+            { MyInformation.Msg.ShowErrorMessageWithLog(ex, true); }
         }
 
         private void btnOpen_Click(object sender, EventArgs e)
