@@ -187,5 +187,21 @@ namespace Transport_System.Tests
         }
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        /// <summary>Runs <paramref name="act"/> on the next <typeparamref name="T"/> shown as a dialog.</summary>
+        public static void WhenOpen<T>(Action<T> act) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                Application.Idle -= idle;
+                act(form);
+                // A form the action left open (a refused save) is closed, so the test goes on to its checks.
+                if (form.Visible) form.Close();
+            };
+            Application.Idle += idle;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using CodeTecLib;
@@ -35,6 +36,35 @@ namespace Transport_System.Tests
             var moved = db.vehicles.First(s => s.vehicle_id == vehicle.vehicle_id);
             var expected = answer == DialogResult.Yes ? to : vehicle;
             Assert.Equal(new[] { expected.company_id, expected.point_name_id }, new[] { moved.company_id, moved.point_name_id });
+        }
+
+        [Fact]
+        public void EditThroughTheListChangesTheRow()
+        {
+            var vehicle = TestData.Vehicle("Transfer edited");
+            using (var db = new MyEntities())
+            {
+                db.vehicles_transfer.Add(new vehicles_transfer { vehicle_id = vehicle.vehicle_id, from_com_id = vehicle.company_id,
+                    from_point_id = vehicle.point_name_id, to_com_id = vehicle.company_id, to_point_id = vehicle.point_name_id, date = DateTime.Today });
+                db.SaveChanges();
+            }
+            var list = new FrmListTrasfers();
+            var host = new Form();
+            host.Controls.Add(list);
+            host.Show();
+            var grid = TestData.Find<DataGridView>(list, "dataGridView1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((view_transfers)r.DataBoundItem).vehicle_id == vehicle.vehicle_id).Cells[0];
+
+            TestData.WhenOpen<FrmManageTransfer>(f =>
+            {
+                TestData.Find<RichTextBox>(f, "rtxNotes").Text = "Edited notes";
+                TestData.Find<Button>(f, "btnSave").PerformClick();
+            });
+            TestData.Find<Button>(list, "btnEdit").PerformClick();
+            host.Close();
+
+            using (var db = new MyEntities())
+                Assert.Equal("Edited notes", db.vehicles_transfer.Single(t => t.vehicle_id == vehicle.vehicle_id).notes);
         }
 
         [Fact]

@@ -33,26 +33,10 @@ namespace Transport_System.Tests
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        /// <summary>Runs <paramref name="act"/> on the next <typeparamref name="T"/> shown as a dialog.</summary>
-        private static void WhenOpen<T>(Action<T> act) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                Application.Idle -= idle;
-                act(form);
-                // A form the action left open (a refused save) is closed, so the test goes on to its checks.
-                if (form.Visible) form.Close();
-            };
-            Application.Idle += idle;
-        }
-
         /// <summary>Presses the browse button in the screen's txtRef; the picker chooses <paramref name="reference"/> or is closed.</summary>
         private static void Pick(Form screen, string reference)
         {
-            WhenOpen<FrmChooseVehicle>(p =>
+            TestData.WhenOpen<FrmChooseVehicle>(p =>
             {
                 Find<TextBox>(p, "txtSearch").Text = reference ?? "";
                 Find<Button>(p, reference == null ? "btnClose" : "btnOk").PerformClick();
@@ -118,7 +102,7 @@ namespace Transport_System.Tests
                 host.Controls.Add(list);
                 host.Show();
 
-                WhenOpen<FrmManageVehicle>(f =>
+                TestData.WhenOpen<FrmManageVehicle>(f =>
                 {
                     Find<TextBox>(f, "txtRef").Text = "L200";
                     Find<ComboBox>(f, "cbxMake").SelectedValue = edited.make_id;
@@ -131,7 +115,7 @@ namespace Transport_System.Tests
                 Find<Button>(list, "btnAdd").PerformClick();
 
                 Find<TextBox>(list, "txtSearch").Text = "L100";
-                WhenOpen<FrmManageVehicle>(f =>
+                TestData.WhenOpen<FrmManageVehicle>(f =>
                 {
                     Find<TextBox>(f, "txtPlate").Text = "Plate L100";
                     Find<Button>(f, "btnSave").PerformClick();
@@ -231,7 +215,7 @@ namespace Transport_System.Tests
                 host.Controls.Add(list);
                 host.Show();
                 Find<TextBox>(list, "txtSearch").Text = vehicle.@ref;
-                WhenOpen<FrmManageVehicleDocument>(f =>
+                TestData.WhenOpen<FrmManageVehicleDocument>(f =>
                 {
                     var grid = Find<DataGridView>(f, "dataGridView1");
                     grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["typeofdocumentidDataGridViewTextBoxColumn"];
