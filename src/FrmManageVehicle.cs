@@ -65,8 +65,8 @@ namespace Transport_System
                 cbxMake.SelectedValue = vehicle.make_id;
                 cbxModel.SelectedValue = vehicle.model_id;
                 // cbxYear holds only the years added in the Load handler, from 1950 up to the
-                // current year.
-                cbxYear.Text = vehicle.model_year + "";
+                // current year; a year not among them (none saved) clears the previous vehicle's.
+                cbxYear.SelectedIndex = cbxYear.FindStringExact(vehicle.model_year + "");
                 cbxTypeVehicle.SelectedValue = vehicle.type_of_vehicle;
                 cbxTypeFuel.SelectedValue = vehicle.type_of_fuel;
                 txtChassis.Text = vehicle.chassis_number;

@@ -23,5 +23,37 @@ namespace Transport_System.Tests
             Assert.NotEmpty(grid.Rows);
             Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(1, ((others)r.DataBoundItem).type));
         }
+
+        [Fact]
+        public void VehicleWithoutYearDoesNotTakeTheYearOfTheOneShownBefore()
+        {
+            int[] ids;
+            using (var db = new MyEntities())
+            {
+                var make = new vehicle_make { make_name = "Make Y" };
+                var model = new vehicle_model { model_name = "Model Y", vehicle_make = make };
+                var point = new points_info { name = "Point Y", company_id = 1 };
+                var vehicles = new[] { 2001, (int?)null }.Select((year, i) => new vehicles
+                {
+                    @ref = "Y" + i, model_year = year, vehicle_make = make, vehicle_model = model, points_info = point,
+                    company_id = 1, type_of_vehicle = 7, type_of_fuel = 8
+                }).ToList();
+                db.vehicles.AddRange(vehicles);
+                db.SaveChanges();
+                ids = vehicles.Select(v => v.vehicle_id).ToArray();
+            }
+            var list = new BindingSource { DataSource = new MyEntities().view_vehicles.Where(v => ids.Contains(v.vehicle_id)).OrderBy(v => v.vehicle_id).ToList() };
+
+            using (var frm = new FrmManageVehicle(MyTypes.State.Update, list, ids[0]))
+            {
+                frm.Show();
+                Application.DoEvents();
+                ((Button)frm.Controls.Find("btnNext", true)[0]).PerformClick();
+                ((Button)frm.Controls.Find("btnBack", true)[0]).PerformClick();
+            }
+
+            using (var db = new MyEntities())
+                Assert.NotEqual(2001, db.vehicles.Find(ids[1]).model_year);
+        }
     }
 }
