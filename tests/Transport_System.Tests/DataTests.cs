@@ -153,7 +153,8 @@ namespace Transport_System.Tests
                 frm.Close();
             }
 
-            Assert.Equal(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle, CodeTecMessage.LastMessage);
+            Assert.Equal(string.Format(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle, vehicle.@ref,
+                DateTime.Now.ToShortDateString()), CodeTecMessage.LastMessage);
             using var db2 = new MyEntities();
             Assert.Equal(1, db2.insurance.Count(s => s.vehicle_id == vehicle.vehicle_id));
         }
