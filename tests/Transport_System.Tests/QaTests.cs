@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Windows.Forms;
+using Transport_System.Data;
+using Transport_System.Tools;
+using Xunit;
+
+namespace Transport_System.Tests
+{
+    [Collection("db")]
+    public class QaTests
+    {
+        [Fact]
+        public void OthersTypeWithFewerRowsIsShownFromTheLastRowOfAnother()
+        {
+            var frm = new FrmOtherTables(MyTypes.TypeOthers.Document);
+            frm.Show();
+            var navigator = (BindingNavigator)frm.Controls.Find("bindingNavigator1", true)[0];
+            navigator.BindingSource.Position = navigator.BindingSource.Count - 1;
+            var type = (ToolStripComboBox)navigator.Items["cbxType"];
+            type.SelectedItem = type.Items.Cast<MyClasses.MyTypes>().First(t => t.Type == (int)MyTypes.TypeOthers.Vehicle);
+
+            var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+            Assert.NotEmpty(grid.Rows);
+            Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(1, ((others)r.DataBoundItem).type));
+        }
+
+        [Fact]
+        public void VehicleWithoutYearDoesNotTakeTheYearOfTheOneShownBefore()
+        {
+            int[] ids;
+            using (var db = new MyEntities())
+            {
+                var make = new vehicle_make { make_name = "Make Y" };
+                var model = new vehicle_model { model_name = "Model Y", vehicle_make = make };
+                var point = new points_info { name = "Point Y", company_id = 1 };
+                var vehicles = new[] { 2001, (int?)null }.Select((year, i) => new vehicles
+                {
+                    @ref = "Y" + i, model_year = year, vehicle_make = make, vehicle_model = model, points_info = point,
+                    company_id = 1, type_of_vehicle = 7, type_of_fuel = 8
+                }).ToList();
+                db.vehicles.AddRange(vehicles);
+                db.SaveChanges();
+                ids = vehicles.Select(v => v.vehicle_id).ToArray();
+            }
+            var list = new BindingSource { DataSource = new MyEntities().view_vehicles.Where(v => ids.Contains(v.vehicle_id)).OrderBy(v => v.vehicle_id).ToList() };
+
+            using (var frm = new FrmManageVehicle(MyTypes.State.Update, list, ids[0]))
+            {
+                frm.Show();
+                Application.DoEvents();
+                ((Button)frm.Controls.Find("btnNext", true)[0]).PerformClick();
+                ((Button)frm.Controls.Find("btnBack", true)[0]).PerformClick();
+            }
+
+            using (var db = new MyEntities())
+                Assert.NotEqual(2001, db.vehicles.Find(ids[1]).model_year);
+        }
+    }
+}
