@@ -153,8 +153,7 @@ namespace Transport_System.Tests
                 frm.Close();
             }
 
-            Assert.Equal(string.Format(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle, vehicle.@ref,
-                DateTime.Now.ToShortDateString()), CodeTecMessage.LastMessage);
+            Assert.Equal(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle, CodeTecMessage.LastMessage);
             using var db2 = new MyEntities();
             Assert.Equal(1, db2.insurance.Count(s => s.vehicle_id == vehicle.vehicle_id));
         }
