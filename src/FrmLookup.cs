@@ -36,7 +36,7 @@ namespace Transport_System
         /// <summary>
         /// Items of the combo columns of int flags (Mono's check box cells cannot show or store ints).
         /// </summary>
-        protected static readonly List<KeyValuePair<int, string>> YesNo = new List<KeyValuePair<int, string>>
+        public static readonly List<KeyValuePair<int, string>> YesNo = new List<KeyValuePair<int, string>>
         {
             new KeyValuePair<int, string>(1, Resources.yes),
             new KeyValuePair<int, string>(0, Resources.no)
@@ -160,7 +160,7 @@ namespace Transport_System
         /// cell's value, and stores the value of the item chosen (Mono's own cell shows and stores the
         /// bare text, and starts editing on the first item).
         /// </summary>
-        protected class ComboCell : DataGridViewComboBoxCell
+        public class ComboCell : DataGridViewComboBoxCell
         {
             protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
                 TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)

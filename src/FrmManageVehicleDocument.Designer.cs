@@ -24,6 +24,7 @@ namespace Transport_System
             this.lblReq1 = new System.Windows.Forms.Label();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
+            this.btnAdd = new System.Windows.Forms.Button { Dock = System.Windows.Forms.DockStyle.Fill, Name = "btnAdd", Text = "Add" };
             this.lblRef = new System.Windows.Forms.Label();
             this.lblVehicle = new System.Windows.Forms.Label();
             this.txtRef = new System.Windows.Forms.TextBox();
@@ -36,8 +37,9 @@ namespace Transport_System
             this.docsvehicleBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.docidDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.vehicleidDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.typeofdocumentidDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.activeDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.typeofdocumentidDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn { CellTemplate = new FrmLookup.ComboCell() };
+            this.activeDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn { CellTemplate = new FrmLookup.ComboCell(),
+                DataSource = FrmLookup.YesNo, DisplayMember = "Value", ValueMember = "Key" };
             this.finisheddateDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.signal_date = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.imageDataGridViewImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
@@ -56,6 +58,7 @@ namespace Transport_System
             this.tableLayoutPanel1.Controls.Add(this.lblReq1, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.btnSave, 4, 8);
             this.tableLayoutPanel1.Controls.Add(this.btnClose, 0, 8);
+            this.tableLayoutPanel1.Controls.Add(this.btnAdd, 3, 8);
             this.tableLayoutPanel1.Controls.Add(this.lblRef, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblVehicle, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.txtRef, 2, 0);
@@ -91,6 +94,7 @@ namespace Transport_System
             this.btnClose.Image = global::Transport_System.Properties.Resources.img_Cancel;
             this.btnClose.Name = "btnClose";
             this.btnClose.UseVisualStyleBackColor = false;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // lblRef
             // 
@@ -117,6 +121,7 @@ namespace Transport_System
             // 
             // dataGridView1
             // 
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             resources.ApplyResources(this.dataGridView1, "dataGridView1");
             this.dataGridView1.AutoGenerateColumns = false;
@@ -199,12 +204,10 @@ namespace Transport_System
             // activeDataGridViewTextBoxColumn
             // 
             this.activeDataGridViewTextBoxColumn.DataPropertyName = "active";
-            this.activeDataGridViewTextBoxColumn.FalseValue = "0";
             resources.ApplyResources(this.activeDataGridViewTextBoxColumn, "activeDataGridViewTextBoxColumn");
             this.activeDataGridViewTextBoxColumn.Name = "activeDataGridViewTextBoxColumn";
             this.activeDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.activeDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.activeDataGridViewTextBoxColumn.TrueValue = "1";
             // 
             // finisheddateDataGridViewTextBoxColumn
             // 
@@ -265,6 +268,7 @@ namespace Transport_System
         public System.Windows.Forms.TextBox txtVehicle;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.BindingSource othersBindingSource;
         private System.Windows.Forms.BindingSource docsvehicleBindingSource;
         private System.Windows.Forms.ErrorProvider errorProvider1;
@@ -272,7 +276,7 @@ namespace Transport_System
         private System.Windows.Forms.DataGridViewTextBoxColumn docidDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn vehicleidDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewComboBoxColumn typeofdocumentidDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn activeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewComboBoxColumn activeDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn finisheddateDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn signal_date;
         private System.Windows.Forms.DataGridViewImageColumn imageDataGridViewImageColumn;

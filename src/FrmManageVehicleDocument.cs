@@ -85,6 +85,15 @@ namespace Transport_System
             f.ShowDialog();
         }
 
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            // Rows are added here, not from the grid's new row (Mono's grid fails adding a bound row
+            // there): the row added at the end becomes the current one and its add is ended.
+            docsvehicleBindingSource.AddNew();
+            dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[typeofdocumentidDataGridViewTextBoxColumn.Index];
+            docsvehicleBindingSource.EndEdit();
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             try
@@ -102,9 +111,9 @@ namespace Transport_System
                     return;
                 }
 
-                // Validate commits the cell being edited to its bound entity; without it the last
-                // edit could be missed by the checks below.
-                Validate();
+                // The cell being edited goes into its entity (Mono's Validate() does nothing); without it
+                // the last edit could be missed by the checks below.
+                dataGridView1.EndEdit();
 
                 // This loop walks the chosen vehicle's documents only (the rows shown), not all of
                 // Local. Removing a stored entity makes SaveChanges delete its row, and

@@ -218,9 +218,9 @@ namespace Transport_System.Tests
                 TestData.WhenOpen<FrmManageVehicleDocument>(f =>
                 {
                     var grid = Find<DataGridView>(f, "dataGridView1");
-                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["typeofdocumentidDataGridViewTextBoxColumn"];
+                    Find<Button>(f, "btnAdd").PerformClick();
+                    ((ComboBox)grid.EditingControl).SelectedValue = 5;
                     var row = grid.CurrentRow;
-                    row.Cells["typeofdocumentidDataGridViewTextBoxColumn"].Value = 5;
                     row.Cells["signal_date"].Value = DateTime.Today;
                     row.Cells["finisheddateDataGridViewTextBoxColumn"].Value = DateTime.Today.AddYears(1);
                     Find<Button>(f, "btnSave").PerformClick();
