@@ -89,6 +89,9 @@ namespace Transport_System
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
             this.dataGridView1.DataError += new DataGridViewDataErrorEventHandler(this.dataGridView1_DataError);
+            this.dataGridView1.CellValueNeeded += new DataGridViewCellValueEventHandler(this.dataGridView1_CellValueNeeded);
+            this.dataGridView1.CellValuePushed += new DataGridViewCellValueEventHandler(this.dataGridView1_CellValuePushed);
+            this.dataGridView1.VirtualMode = true;
             // 
             // colVehicle
             // 
@@ -119,11 +122,8 @@ namespace Transport_System
             // 
             // colPaid
             // 
-            this.colPaid.DataPropertyName = "mechanic_paid";
-            this.colPaid.FalseValue = 0;
             this.colPaid.HeaderText = "Paid";
             this.colPaid.Name = "colPaid";
-            this.colPaid.TrueValue = 1;
             // 
             // mechanicBindingSource
             // 

@@ -97,6 +97,20 @@ namespace Transport_System
             e.FormattingApplied = true;
         }
 
+        /// <summary>
+        /// Paid is an unbound check box filled from and written to mechanic_paid: Mono's check box cell
+        /// shows and commits only bools (no TrueValue/FalseValue), so 1 showed unticked and a tick failed.
+        /// </summary>
+        private void dataGridView1_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.ColumnIndex == colPaid.Index) e.Value = ((mechanic)dataGridView1.Rows[e.RowIndex].DataBoundItem).mechanic_paid == 1;
+        }
+
+        private void dataGridView1_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.ColumnIndex == colPaid.Index) ((mechanic)dataGridView1.Rows[e.RowIndex].DataBoundItem).mechanic_paid = Convert.ToBoolean(e.Value) ? 1 : 0;
+        }
+
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             dataGridView1.Rows[e.RowIndex].ErrorText = e.Exception.Message;

@@ -55,5 +55,37 @@ namespace Transport_System.Tests
             using (var db = new MyEntities())
                 Assert.NotEqual(2001, db.vehicles.Find(ids[1]).model_year);
         }
+
+        [Fact]
+        public void MechanicPaidTickedInTheGridIsSaved()
+        {
+            const int year = 2095;
+            int id;
+            using (var db = new MyEntities())
+            {
+                var vehicle = new vehicles { @ref = "M" + year, vehicle_make = new vehicle_make { make_name = "Make M" }, company_id = 1, type_of_vehicle = 7, type_of_fuel = 8 };
+                var row = db.mechanic.Add(new mechanic { vehicles = vehicle, year_of_mechanic = year, mechanic_paid = 0 });
+                db.SaveChanges();
+                id = row.mechanic_id;
+            }
+            using (var frm = new FrmYearlyMechanic(year))
+            {
+                frm.Show();
+                var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["colPaid"];
+                grid.BeginEdit(true);
+                ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+                grid.EndEdit();
+                ((Button)frm.Controls.Find("btnSave", true)[0]).PerformClick();
+            }
+            using (var db = new MyEntities())
+                Assert.Equal(1, db.mechanic.Find(id).mechanic_paid);
+            using (var frm = new FrmYearlyMechanic(year))
+            {
+                frm.Show();
+                Assert.Equal(true, ((DataGridView)frm.Controls.Find("dataGridView1", true)[0]).Rows[0].Cells["colPaid"].Value);
+            }
+        }
+
     }
 }
