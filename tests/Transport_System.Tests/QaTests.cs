@@ -87,5 +87,26 @@ namespace Transport_System.Tests
             }
         }
 
+        [Fact]
+        public void MechanicYearWithFewerRowsIsShownFromTheLastRowOfAnother()
+        {
+            using (var db = new MyEntities())
+            {
+                var make = new vehicle_make { make_name = "Make F" };
+                foreach (var year in new[] { 2096, 2096, 2097 })
+                    db.mechanic.Add(new mechanic { vehicles = new vehicles { vehicle_make = make, company_id = 1, type_of_vehicle = 7, type_of_fuel = 8 }, year_of_mechanic = year });
+                db.SaveChanges();
+            }
+            using var frm = new FrmYearlyMechanic(2096);
+            frm.Show();
+            var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            CodeTecLib.CodeTecMessage.LastMessage = null;
+
+            ((NumericUpDown)frm.Controls.Find("nudYear", true)[0]).Value = 2097;
+
+            Assert.Null(CodeTecLib.CodeTecMessage.LastMessage);
+            Assert.Equal(1, grid.Rows.Count);
+        }
     }
 }
