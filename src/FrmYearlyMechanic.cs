@@ -37,6 +37,8 @@ namespace Transport_System
                 _refs = _ctx.vehicles.AsNoTracking().ToDictionary(s => s.vehicle_id, s => s.@ref);
                 var year = (int)nudYear.Value;
                 _ctx.mechanic.Where(s => s.year_of_mechanic == year).Load();
+                // Mono's grid moves to the old position in the new rows, which may be fewer.
+                mechanicBindingSource.Position = 0;
                 mechanicBindingSource.DataSource = _ctx.mechanic.Local.ToBindingList();
             }
             catch (Exception ex)
@@ -95,6 +97,20 @@ namespace Transport_System
             if (e.ColumnIndex != colVehicle.Index || !(e.Value is int id)) return;
             e.Value = _refs[id];
             e.FormattingApplied = true;
+        }
+
+        /// <summary>
+        /// Paid is an unbound check box filled from and written to mechanic_paid: Mono's check box cell
+        /// shows and commits only bools (no TrueValue/FalseValue), so 1 showed unticked and a tick failed.
+        /// </summary>
+        private void dataGridView1_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.ColumnIndex == colPaid.Index) e.Value = ((mechanic)dataGridView1.Rows[e.RowIndex].DataBoundItem).mechanic_paid == 1;
+        }
+
+        private void dataGridView1_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.ColumnIndex == colPaid.Index) ((mechanic)dataGridView1.Rows[e.RowIndex].DataBoundItem).mechanic_paid = Convert.ToBoolean(e.Value) ? 1 : 0;
         }
 
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
