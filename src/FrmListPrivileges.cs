@@ -230,7 +230,7 @@ namespace Transport_System
             tlTranslate = new ToolStripButton();
             tlTotals = new ToolStripLabel();
             dataGridView1 = new DataGridView();
-            colType = new DataGridViewComboBoxColumn();
+            colType = new DataGridViewComboBoxColumn { CellTemplate = new FrmLookup.ComboCell() };
             typesBindingSource = new BindingSource(components);
             enDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             otherDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
