@@ -8,6 +8,7 @@ using Transport_System.Data;
 using Transport_System.Properties;
 using Transport_System.Reports;
 using Xunit;
+using static Transport_System.Tests.TestData;
 
 namespace Transport_System.Tests
 {
@@ -66,7 +67,6 @@ namespace Transport_System.Tests
             return refs;
         });
 
-        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
         private static Form Host(Control control)
         {

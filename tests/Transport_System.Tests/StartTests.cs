@@ -11,13 +11,13 @@ using Transport_System.Data;
 using Transport_System.Properties;
 using Transport_System.Tools;
 using Xunit;
+using static Transport_System.Tests.TestData;
 
 namespace Transport_System.Tests
 {
     [Collection("db")]
     public class StartTests
     {
-        static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         /// <summary>Shows the splash (which prepares the database) and logs in with the given name and password.</summary>
         static FrmSplash Start(string user, string password)

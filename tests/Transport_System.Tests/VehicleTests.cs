@@ -7,6 +7,7 @@ using Transport_System.Data;
 using Transport_System.Properties;
 using Transport_System.Tools;
 using Xunit;
+using static Transport_System.Tests.TestData;
 
 namespace Transport_System.Tests
 {
@@ -31,7 +32,6 @@ namespace Transport_System.Tests
             }
         }
 
-        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         /// <summary>Presses the browse button in the screen's txtRef; the picker chooses <paramref name="reference"/> or is closed.</summary>
         private static void Pick(Form screen, string reference)
