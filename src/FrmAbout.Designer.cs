@@ -21,13 +21,14 @@ namespace Transport_System
             lblProduct = new Label();
             lblVersion = new Label();
             lblCompany = new Label();
+            lblName = new Label();
             btnOk = new Button();
             tableLayoutPanel1.SuspendLayout();
             SuspendLayout();
             // 
             // tableLayoutPanel1
             // 
-            FrmSplash.AddRows(tableLayoutPanel1, null, btnOk, ("Product", lblProduct), ("Version", lblVersion), ("Company", lblCompany), (null, null));
+            FrmSplash.AddRows(tableLayoutPanel1, null, btnOk, ("Product", lblProduct), ("Version", lblVersion), ("Company", lblCompany), ("Name", lblName), (null, null));
             // 
             // lblProduct
             // 
@@ -36,6 +37,10 @@ namespace Transport_System
             // lblVersion
             // 
             lblVersion.Name = "lblVersion";
+            // 
+            // lblName
+            // 
+            lblName.Name = "lblName";
             // 
             // btnOk
             // 
@@ -49,7 +54,7 @@ namespace Transport_System
             // 
             AcceptButton = btnOk;
             CancelButton = btnOk;
-            ClientSize = new System.Drawing.Size(420, 170);
+            ClientSize = new System.Drawing.Size(420, 200);
             Controls.Add(tableLayoutPanel1);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Name = "FrmAbout";
@@ -63,6 +68,7 @@ namespace Transport_System
         private Label lblProduct;
         private Label lblVersion;
         private Label lblCompany;
+        private Label lblName;
         private Button btnOk;
     }
 }

@@ -5,7 +5,8 @@ using Transport_System.Tools;
 namespace Transport_System
 {
     /// <summary>
-    /// Shows the product name, version and company written in the assembly's attributes.
+    /// Shows the product name, version and company written in the assembly's attributes, and the
+    /// name in the info row.
     /// </summary>
     public partial class FrmAbout : Form
     {
@@ -16,6 +17,7 @@ namespace Transport_System
             lblProduct.Text = Application.ProductName;
             lblVersion.Text = Application.ProductVersion;
             lblCompany.Text = Application.CompanyName;
+            lblName.Text = MyInformation.Info.store_name;
         }
 
         private void btnOk_Click(object sender, EventArgs e)

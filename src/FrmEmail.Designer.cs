@@ -22,6 +22,8 @@ namespace Transport_System
             txtFrom = new TextBox();
             txtSubject = new TextBox();
             txtMessage = new TextBox();
+            btnAttach = new Button();
+            dlgAttach = new OpenFileDialog();
             btnClose = new Button();
             btnSend = new Button();
             tableLayoutPanel1.SuspendLayout();
@@ -29,13 +31,11 @@ namespace Transport_System
             // 
             // tableLayoutPanel1
             // 
-            FrmSplash.AddRows(tableLayoutPanel1, btnClose, btnSend, ("To", txtTo), ("Your email", txtFrom), ("Subject", txtSubject), ("Message", txtMessage));
+            FrmSplash.AddRows(tableLayoutPanel1, btnClose, btnSend, ("To", txtTo), ("Your email", txtFrom), ("Subject", txtSubject), ("Message", txtMessage), ("Attachment", btnAttach));
             // 
             // txtTo
             // 
-            txtTo.ReadOnly = true;
-            txtTo.TabStop = false;
-            txtTo.Text = "support@vendor.example";
+            txtTo.Name = "txtTo";
             // 
             // txtFrom
             // 
@@ -51,6 +51,13 @@ namespace Transport_System
             txtMessage.Multiline = true;
             txtMessage.Name = "txtMessage";
             txtMessage.ScrollBars = ScrollBars.Vertical;
+            // 
+            // btnAttach
+            // 
+            btnAttach.Name = "btnAttach";
+            btnAttach.Size = new System.Drawing.Size(100, 30);
+            btnAttach.Text = "...";
+            btnAttach.Click += btnAttach_Click;
             // 
             // btnClose
             // 
@@ -72,7 +79,7 @@ namespace Transport_System
             // FrmEmail
             // 
             CancelButton = btnClose;
-            ClientSize = new System.Drawing.Size(520, 380);
+            ClientSize = new System.Drawing.Size(520, 420);
             Controls.Add(tableLayoutPanel1);
             Name = "FrmEmail";
             Text = "Send email";
@@ -86,6 +93,8 @@ namespace Transport_System
         private TextBox txtFrom;
         private TextBox txtSubject;
         private TextBox txtMessage;
+        private Button btnAttach;
+        private OpenFileDialog dlgAttach;
         private Button btnClose;
         private Button btnSend;
     }

@@ -7,16 +7,25 @@ using Transport_System.Tools;
 namespace Transport_System
 {
     /// <summary>
-    /// Writes a message to the maker's support address and sends it through CodeTecMail.
+    /// Writes a message, with an optional attached file, and sends it through CodeTecMail.
     /// </summary>
     public partial class FrmEmail : Form
     {
-        public FrmEmail(string text)
+        private string _attachment;
+
+        public FrmEmail(string to)
         {
             InitializeComponent();
             MyStyles.FormStyle(this);
+            txtTo.Text = to;
             txtFrom.Text = MyInformation.Info.email;
-            txtMessage.Text = text;
+        }
+
+        private void btnAttach_Click(object sender, EventArgs e)
+        {
+            if (dlgAttach.ShowDialog() != DialogResult.OK) return;
+            _attachment = dlgAttach.FileName;
+            btnAttach.Text = System.IO.Path.GetFileName(_attachment);
         }
 
         private void btnSend_Click(object sender, EventArgs e)
@@ -26,10 +35,16 @@ namespace Transport_System
                 MyInformation.Msg.ShowWarningMessage(Resources.enterYourEmail);
                 return;
             }
+            if (txtTo.Text.Trim().Length == 0)
+            {
+                MyInformation.Msg.ShowWarningMessage(Resources.NoEmail);
+                return;
+            }
 
             try
             {
-                using var mail = new MailMessage(txtFrom.Text.Trim(), txtTo.Text, txtSubject.Text, txtMessage.Text);
+                using var mail = new MailMessage(txtFrom.Text.Trim(), txtTo.Text.Trim(), txtSubject.Text, txtMessage.Text);
+                if (_attachment != null) mail.Attachments.Add(new Attachment(_attachment));
                 MyInformation.CodeTecMail.Send(mail);
                 MyInformation.Msg.ShowInfoMessage(Resources.sendIsComplete);
                 Close();

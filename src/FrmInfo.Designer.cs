@@ -24,6 +24,8 @@ namespace Transport_System
             txtPhone = new TextBox();
             txtEmail = new TextBox();
             txtFax = new TextBox();
+            btnLogo = new Button();
+            dlgLogo = new OpenFileDialog();
             btnColor = new Button();
             chkShowToolbar = new CheckBox();
             chkShowAlert = new CheckBox();
@@ -35,16 +37,27 @@ namespace Transport_System
             // tableLayoutPanel1
             // 
             FrmSplash.AddRows(tableLayoutPanel1, btnClose, btnSave, ("Name", txtName), ("Location", txtLocation), ("Mobile", txtMobile),
-                ("Phone", txtPhone), ("Email", txtEmail), ("Fax", txtFax), ("Back colour", btnColor),
+                ("Phone", txtPhone), ("Email", txtEmail), ("Fax", txtFax), ("Logo", btnLogo), ("Back colour", btnColor),
                 (null, chkShowToolbar), (null, chkShowAlert), (null, null));
             // 
             // names the tests and the style code look for
             // 
             txtName.Name = "txtName";
             btnColor.Name = "btnColor";
+            btnLogo.Name = "btnLogo";
             chkShowToolbar.Name = "chkShowToolbar";
             chkShowAlert.Name = "chkShowAlert";
             btnSave.Name = "btnSave";
+            // 
+            // btnLogo
+            // 
+            btnLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            btnLogo.Size = new System.Drawing.Size(100, 80);
+            btnLogo.Click += btnLogo_Click;
+            // 
+            // dlgLogo
+            // 
+            dlgLogo.Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif";
             // 
             // btnColor
             // 
@@ -81,7 +94,7 @@ namespace Transport_System
             // FrmInfo
             // 
             CancelButton = btnClose;
-            ClientSize = new System.Drawing.Size(460, 340);
+            ClientSize = new System.Drawing.Size(460, 430);
             Controls.Add(tableLayoutPanel1);
             Name = "FrmInfo";
             Text = "Company information";
@@ -98,6 +111,8 @@ namespace Transport_System
         private TextBox txtPhone;
         private TextBox txtEmail;
         private TextBox txtFax;
+        private Button btnLogo;
+        private OpenFileDialog dlgLogo;
         private Button btnColor;
         private CheckBox chkShowToolbar;
         private CheckBox chkShowAlert;

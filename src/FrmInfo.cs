@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Transport_System.Data;
@@ -8,8 +11,8 @@ using Transport_System.Tools;
 namespace Transport_System
 {
     /// <summary>
-    /// Edits the company's info row and the display settings FrmMain.LoadData applies (colour,
-    /// toolbar, alerts at start).
+    /// Edits the company's info row (with its logo) and the display settings FrmMain.LoadData
+    /// applies (colour, toolbar, alerts at start).
     /// </summary>
     public partial class FrmInfo : Form
     {
@@ -34,9 +37,27 @@ namespace Transport_System
                 txtPhone.Text = _info.phone;
                 txtEmail.Text = _info.email;
                 txtFax.Text = _info.fax;
+                if (_info.logo != null) btnLogo.BackgroundImage = new Bitmap(new MemoryStream(_info.logo));
                 btnColor.BackColor = Settings.Default.BackColor;
                 chkShowToolbar.Checked = Settings.Default.ShowToolbar;
                 chkShowAlert.Checked = Settings.Default.ShowAlert;
+            }
+            catch (Exception ex)
+            { MyInformation.Msg.ShowErrorMessageWithLog(ex, true); }
+        }
+
+        private void btnLogo_Click(object sender, EventArgs e)
+        {
+            if (dlgLogo.ShowDialog() != DialogResult.OK) return;
+            try
+            {
+                // Kept as PNG bytes whatever the file's format, as the documents' pictures are;
+                // Save writes it with the rest of the row.
+                using var image = new Bitmap(dlgLogo.FileName);
+                using var ms = new MemoryStream();
+                image.Save(ms, ImageFormat.Png);
+                _info.logo = ms.ToArray();
+                btnLogo.BackgroundImage = new Bitmap(new MemoryStream(_info.logo));
             }
             catch (Exception ex)
             { MyInformation.Msg.ShowErrorMessageWithLog(ex, true); }

@@ -25,17 +25,20 @@ namespace Transport_System
         {
             try
             {
+                // The key entered is kept in the info row, where FrmSplash checks it at each start.
+                using (var db = new MyEntities())
+                {
+                    db.info.First().activation_key = txtKey.Text;
+                    db.SaveChanges();
+                }
+                MyInformation.Info.activation_key = txtKey.Text;
+
                 if (!CodeTecLicense.IsValidKey(txtSerial.Text, txtKey.Text))
                 {
                     MyInformation.Msg.ShowErrorMessage(Resources.activationKeyIsInvalid);
                     return;
                 }
 
-                // An accepted key is kept in the info row, where FrmSplash checks it at each start.
-                using var db = new MyEntities();
-                db.info.First().activation_key = txtKey.Text;
-                db.SaveChanges();
-                MyInformation.Info.activation_key = txtKey.Text;
                 MyInformation.IsRegistered = true;
                 MyInformation.Msg.ShowOkMessage();
                 Close();

@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CodeTecLib;
@@ -156,33 +159,45 @@ namespace Transport_System.Tests
             Find<Button>(frm, "btnActivate").PerformClick();
             Assert.Equal(Resources.activationKeyIsInvalid, CodeTecMessage.LastMessage);
             Assert.False(MyInformation.IsRegistered);
+            using (var db = new MyEntities())
+                Assert.Equal("ABCD-1234-EFGH-5678", db.info.First().activation_key);
         }
 
-        [Theory]
-        [InlineData("owner@fleet.example")]
-        [InlineData(" ")]
-        public void SendEmailPutsTheMessageInThePickupFolder(string from)
+        [Fact]
+        public void SendEmailPutsTheMessageWithItsAttachmentInThePickupFolder()
         {
             var pickup = Path.Combine(Application.StartupPath, "MailPickup");
             Directory.CreateDirectory(pickup);
             var before = Directory.GetFiles(pickup);
-            using var frm = new FrmEmail("Which vehicles are due?");
+            var attachment = Path.Combine(Path.GetTempPath(), "due-vehicles.txt");
+            File.WriteAllText(attachment, "fleet list");
+            using var frm = new FrmEmail("owner@fleet.example");
             frm.Show();
-            Find<TextBox>(frm, "txtFrom").Text = from;
+            Find<TextBox>(frm, "txtFrom").Text = "office@fleet.example";
             Find<TextBox>(frm, "txtSubject").Text = "Question";
+            typeof(FrmEmail).GetField("_attachment", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, attachment);
             Find<Button>(frm, "btnSend").PerformClick();
 
-            var sent = Directory.GetFiles(pickup).Except(before).ToArray();
-            if (from.Trim() == "")
-            {
-                Assert.Empty(sent);
-                Assert.Equal(Resources.enterYourEmail, CodeTecMessage.LastMessage);
-                return;
-            }
-            var mail = File.ReadAllText(Assert.Single(sent));
-            Assert.Contains("To: support@vendor.example", mail);
+            var mail = File.ReadAllText(Assert.Single(Directory.GetFiles(pickup).Except(before)));
+            Assert.Contains("To: owner@fleet.example", mail);
             Assert.Contains("Subject: Question", mail);
-            Assert.Contains("Which vehicles are due?", mail);
+            Assert.Contains("due-vehicles.txt", mail);
+            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("fleet list")), mail);
+        }
+
+        [Fact]
+        public void SendEmailRefusesAnEmptyAddress()
+        {
+            var pickup = Path.Combine(Application.StartupPath, "MailPickup");
+            Directory.CreateDirectory(pickup);
+            var before = Directory.GetFiles(pickup).Length;
+            using var frm = new FrmEmail(null);
+            frm.Show();
+            Find<TextBox>(frm, "txtFrom").Text = "office@fleet.example";
+            Find<Button>(frm, "btnSend").PerformClick();
+
+            Assert.Equal(Resources.NoEmail, CodeTecMessage.LastMessage);
+            Assert.Equal(before, Directory.GetFiles(pickup).Length);
         }
     }
 }
