@@ -80,6 +80,7 @@ namespace Transport_System
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
+            MyStyles.LeaveRows(dataGridView1, viewVehiclesBindingSource);
             viewVehiclesBindingSource.DataSource = Search(_vehicles, txtSearch.Text);
         }
     }

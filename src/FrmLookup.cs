@@ -125,8 +125,12 @@ namespace Transport_System
 
         private void bdgDelete_Click(object sender, EventArgs e)
         {
+            // Mono's grid selects the row whose header is clicked without making it the current row.
+            if (dataGridView1.SelectedRows.Count > 0) bindingSource1.Position = dataGridView1.SelectedRows[0].Index;
             if (bindingSource1.Current == null ||
                 MyInformation.Msg.ShowQuestionMessage(Resources.areYouSureToDelete) != DialogResult.Yes) return;
+            // The cell being edited is ended first: Mono's grid saved the edit into the row taking its place.
+            dataGridView1.CurrentCell = null;
             bindingSource1.RemoveCurrent();
             Save();
         }

@@ -503,6 +503,8 @@ namespace Transport_System
                     pnlMain.Controls.Add(_frmVehicleList);
                     _frmVehicleList.Dock = DockStyle.Fill;
                 }
+                // Shown again: its vehicles as they are now (an import or another screen may have added some).
+                else _frmVehicleList.LoadData();
 
                 _frmVehicleList.BringToFront();
 

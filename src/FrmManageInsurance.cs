@@ -103,9 +103,10 @@ namespace Transport_System
                 // Only on insert: an unpaid record being updated would match itself here. This
                 // blocks a second unpaid policy for the same vehicle.
                 if (_state == State.Insert)
-                    if (_ctx.insurance.Any(s => s.vehicle_id == VehicleId && s.is_paid == 0))
+                    if (_ctx.insurance.FirstOrDefault(s => s.vehicle_id == VehicleId && s.is_paid == 0) is insurance unpaid)
                     {
-                        Msg.ShowWarningMessage(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle);
+                        Msg.ShowWarningMessage(string.Format(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle,
+                            txtRef.Text, unpaid.final_signal_date.ToShortDateString()));
                         return;
                     }
 

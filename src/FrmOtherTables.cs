@@ -44,8 +44,7 @@ namespace Transport_System
                 return;
             }
             _type = type;
-            // Mono's grid moves to the old position in the new rows, which may be fewer.
-            bindingSource1.Position = 0;
+            MyStyles.LeaveRows(dataGridView1, bindingSource1);
             Ctx.Dispose();
             Ctx = new MyEntities();
             LoadRows();

@@ -27,7 +27,7 @@ namespace Transport_System
 
         private view_vehicles Current => viewVehiclesBindingSource.Current as view_vehicles;
 
-        private void LoadData()
+        public void LoadData()
         {
             try
             {
@@ -105,6 +105,7 @@ namespace Transport_System
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
+            MyStyles.LeaveRows(dataGridView1, viewVehiclesBindingSource);
             viewVehiclesBindingSource.DataSource = FrmChooseVehicle.Search(_vehicles, txtSearch.Text);
         }
     }

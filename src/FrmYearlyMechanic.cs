@@ -37,8 +37,7 @@ namespace Transport_System
                 _refs = _ctx.vehicles.AsNoTracking().ToDictionary(s => s.vehicle_id, s => s.@ref);
                 var year = (int)nudYear.Value;
                 _ctx.mechanic.Where(s => s.year_of_mechanic == year).Load();
-                // Mono's grid moves to the old position in the new rows, which may be fewer.
-                mechanicBindingSource.Position = 0;
+                MyStyles.LeaveRows(dataGridView1, mechanicBindingSource);
                 mechanicBindingSource.DataSource = _ctx.mechanic.Local.ToBindingList();
             }
             catch (Exception ex)

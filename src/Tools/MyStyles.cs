@@ -27,6 +27,17 @@ namespace Transport_System.Tools
             gridView.CellFormatting += (s, e) => { if (e.Value == null && e.DesiredType == typeof(Image)) e.FormattingApplied = true; };
         }
 
+        /// <summary>
+        /// Called before the grid's rows are replaced. Mono's grid carries its current row and an open
+        /// cell edit into the new rows: a row past their end ended the program, and the edit showed and
+        /// was saved in another row. The grid goes to the first row with no current cell (the edit ended).
+        /// </summary>
+        public static void LeaveRows(DataGridView gridView, BindingSource source)
+        {
+            source.Position = 0;
+            gridView.CurrentCell = null;
+        }
+
         public static void FormStyle(Form form, bool maximizedState = false, bool showHelp = false, bool isMain = false)
         {
             form.HelpButton = showHelp;

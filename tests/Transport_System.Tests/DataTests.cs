@@ -153,9 +153,10 @@ namespace Transport_System.Tests
                 frm.Close();
             }
 
-            Assert.Equal(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle, CodeTecMessage.LastMessage);
             using var db2 = new MyEntities();
-            Assert.Equal(1, db2.insurance.Count(s => s.vehicle_id == vehicle.vehicle_id));
+            var unpaid = db2.insurance.Single(s => s.vehicle_id == vehicle.vehicle_id);
+            Assert.Equal(string.Format(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle,
+                vehicle.@ref, unpaid.final_signal_date.ToShortDateString()), CodeTecMessage.LastMessage);
         }
     }
 

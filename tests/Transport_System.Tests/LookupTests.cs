@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CodeTecLib;
 using Transport_System.Data;
@@ -117,6 +118,34 @@ namespace Transport_System.Tests
             Assert.True(frm.LastId > companyId);
             using (var db = new MyEntities())
                 Assert.NotNull(db.companies.Find(companyId));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheRowShownAndLeavesTheOneTakingItsPlace()
+        {
+            var names = new[] { "Zeta Freight", "Omega Trans", "Sigma Cargo" };
+            using (var db = new MyEntities())
+            {
+                db.companies.AddRange(names.Select(n => new companies { name = n, phone = "Phone " + n }));
+                db.SaveChanges();
+            }
+            var frm = new FrmCompanies();
+            frm.Show();
+            var grid = Grid(frm);
+            DataGridViewRow Row(string name) => grid.Rows.Cast<DataGridViewRow>().First(r => ((companies)r.DataBoundItem).name == name);
+
+            // A cell being edited when its row is deleted.
+            grid.CurrentCell = Row(names[0]).Cells["colPhone"];
+            Click(frm, "bdgDelete");
+            // A row chosen by its header (Mono's grid leaves the current row where it was).
+            grid.CurrentCell = Row(names[1]).Cells["colName"];
+            var header = grid.GetRowDisplayRectangle(Row(names[2]).Index, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
+            Click(frm, "bdgDelete");
+
+            using var db2 = new MyEntities();
+            Assert.Equal(new[] { "Phone Omega Trans" }, db2.companies.Where(c => names.Contains(c.name)).Select(c => c.phone));
         }
 
         [Fact]

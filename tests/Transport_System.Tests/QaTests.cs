@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Transport_System.Data;
@@ -10,18 +11,25 @@ namespace Transport_System.Tests
     public class QaTests
     {
         [Fact]
-        public void OthersTypeWithFewerRowsIsShownFromTheLastRowOfAnother()
+        public void OthersTypeChosenFromTheLastRowOfAnotherShowsAndKeepsItsOwnRows()
         {
+            List<string> vehicleTypes;
+            using (var db = new MyEntities())
+                vehicleTypes = db.others.Where(o => o.type == 1).Select(o => o.name).ToList();
             var frm = new FrmOtherTables(MyTypes.TypeOthers.Document);
             frm.Show();
+            var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
             var navigator = (BindingNavigator)frm.Controls.Find("bindingNavigator1", true)[0];
-            navigator.BindingSource.Position = navigator.BindingSource.Count - 1;
             var type = (ToolStripComboBox)navigator.Items["cbxType"];
             type.SelectedItem = type.Items.Cast<MyClasses.MyTypes>().First(t => t.Type == (int)MyTypes.TypeOthers.Vehicle);
 
-            var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
             Assert.NotEmpty(grid.Rows);
             Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(1, ((others)r.DataBoundItem).type));
+            Assert.Equal(((others)grid.Rows[0].DataBoundItem).name, grid.EditingControl?.Text);
+            type.SelectedItem = type.Items.Cast<MyClasses.MyTypes>().First(t => t.Type == (int)MyTypes.TypeOthers.Document);
+            using (var db = new MyEntities())
+                Assert.Equal(vehicleTypes, db.others.Where(o => o.type == 1).Select(o => o.name).ToList());
         }
 
         [Fact]
@@ -65,6 +73,7 @@ namespace Transport_System.Tests
             {
                 var vehicle = new vehicles { @ref = "M" + year, vehicle_make = new vehicle_make { make_name = "Make M" }, company_id = 1, type_of_vehicle = 7, type_of_fuel = 8 };
                 var row = db.mechanic.Add(new mechanic { vehicles = vehicle, year_of_mechanic = year, mechanic_paid = 0 });
+                db.mechanic.Add(new mechanic { vehicles = vehicle, year_of_mechanic = year - 1, mechanic_paid = 0 });
                 db.SaveChanges();
                 id = row.mechanic_id;
             }
@@ -76,7 +85,12 @@ namespace Transport_System.Tests
                 grid.BeginEdit(true);
                 ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
                 grid.EndEdit();
+                // The cell stays current in its edit, as after a click.
+                grid.BeginEdit(false);
                 ((Button)frm.Controls.Find("btnSave", true)[0]).PerformClick();
+                // Another year's unpaid row is not shown ticked.
+                ((NumericUpDown)frm.Controls.Find("nudYear", true)[0]).Value = year - 1;
+                Assert.Equal(false, grid.Rows[0].Cells["colPaid"].EditedFormattedValue);
             }
             using (var db = new MyEntities())
                 Assert.Equal(1, db.mechanic.Find(id).mechanic_paid);

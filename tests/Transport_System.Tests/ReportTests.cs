@@ -118,6 +118,8 @@ namespace Transport_System.Tests
             Assert.Contains(refs[0], RefsShown(grid));
             Assert.Contains(refs[1], RefsShown(grid));
 
+            // Searched from the last row.
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Find<TextBox>(rpt, "txtSearch").Text = refs[0];
             Assert.Equal(new[] { refs[0] }, RefsShown(grid));
 

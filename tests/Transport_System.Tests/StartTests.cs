@@ -125,6 +125,20 @@ namespace Transport_System.Tests
         }
 
         [Fact]
+        public void VehicleListShownAgainFromTheMenuShowsAVehicleAddedMeanwhile()
+        {
+            using var splash = Start("admin", "admin");
+            using var main = OpenMain();
+            Menu(main, "mnuVehicleList").PerformClick();
+            var grid = Find<DataGridView>(main, "dataGridView1");
+            var vehicle = TestData.Vehicle("Added meanwhile");
+
+            Menu(main, "mnuVehicleList").PerformClick();
+
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((view_vehicles)r.DataBoundItem).vehicle_id == vehicle.vehicle_id);
+        }
+
+        [Fact]
         public void InformationSavesTheInfoRowAndTheDisplaySettings()
         {
             var toolbar = Settings.Default.ShowToolbar;

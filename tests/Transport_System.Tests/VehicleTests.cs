@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,6 +39,9 @@ namespace Transport_System.Tests
         {
             TestData.WhenOpen<FrmChooseVehicle>(p =>
             {
+                // From the last row: the search leaves fewer rows.
+                var grid = Find<DataGridView>(p, "dataGridView1");
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
                 Find<TextBox>(p, "txtSearch").Text = reference ?? "";
                 Find<Button>(p, reference == null ? "btnClose" : "btnOk").PerformClick();
             });
@@ -127,6 +131,26 @@ namespace Transport_System.Tests
                 Assert.Contains(shown, v => v.Ref == "L200" && v.model_id == edited.model_id && v.company_id == 1);
                 Assert.Contains(shown, v => v.Ref == "L100" && v.Plate == "Plate L100");
             }
+        }
+
+        [Fact]
+        public void ListSearchedOrDeletedFromItsLastRowShowsTheRowsLeft()
+        {
+            var refs = new[] { "LR1", "LR2", "LR3" }.Select(r => AddVehicle(r).@ref).ToList();
+            using var host = new Form();
+            var list = new FrmVehicleList { Dock = DockStyle.Fill };
+            host.Controls.Add(list);
+            host.Show();
+            var grid = Find<DataGridView>(list, "dataGridView1");
+            List<string> Shown() => grid.Rows.Cast<DataGridViewRow>().Select(r => ((view_vehicles)r.DataBoundItem).Ref).ToList();
+            Find<TextBox>(list, "txtSearch").Text = "LR";
+
+            grid.CurrentCell = grid.Rows[2].Cells[1];
+            Find<Button>(list, "btnDelete").PerformClick();
+            Assert.Equal(refs.Take(2), Shown());
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            Find<TextBox>(list, "txtSearch").Text = "LR1";
+            Assert.Equal(refs.Take(1), Shown());
         }
 
         [Theory]
