@@ -205,6 +205,7 @@ namespace Transport_System
             {
                 components.Dispose();
             }
+            if (disposing) _ctx?.Dispose();
 
             base.Dispose(disposing);
         }

@@ -87,9 +87,9 @@ namespace Transport_System
                 e.Result = appUpdate;
 
                 _client = new FirebaseClient(_config);
-                // FireSharpTest is async void and is not awaited. It returns at its first await,
-                // so the worker can complete before the online record has been read or written.
-                FireSharpTest();
+                // Waited for, so the online record is read and written before the worker completes
+                // and a failure in it reaches the catch below.
+                FireSharpTest().Wait();
             }
             catch (Exception exception)
             {
@@ -102,7 +102,8 @@ namespace Transport_System
             // RunWorkerCompletedEventArgs.Result throws when Error is set, so this check has to
             // come before Result is read.
             if (e.Cancelled || e.Error != null) return;
-            bool appUpdate = (bool)e.Result;
+            // Result stays null when the update check failed in DoWork.
+            bool appUpdate = (bool?)e.Result ?? false;
             // LoadData hides the label, and it becomes visible again only when the update check
             // reports a newer version.
             tlCheckUpdate.Visible = appUpdate;
@@ -120,7 +121,7 @@ namespace Transport_System
         /// Active of 0 ends the application. After that the record is written again with this
         /// installation's current details.
         /// </summary>
-        private async void FireSharpTest()
+        private async System.Threading.Tasks.Task FireSharpTest()
         {
             var getResult = await _client.GetAsync("SharpApps/" + Application.ProductName + "/" + CodeTecSerials.GetSerialNumber());
             ClsFireBaseSharp oldData = getResult.ResultAs<ClsFireBaseSharp>();

@@ -140,7 +140,7 @@ namespace Transport_System
                     txtVehicle.Text = _accident.vehicles.vehicle_make.make_name + @" " + _accident.vehicles.vehicle_model.model_name;
                     txtAccidentNb.Text = _accident.accident_number;
                     txtClaimNb.Text = _accident.claim_number;
-                    dteAccidentDate.Value = _accident.date.GetValueOrDefault();
+                    dteAccidentDate.Value = _accident.date.GetValueOrDefault(DateTime.Today);
                     cbxDriver.SelectedValue = _accident.driver_id;
 
                     if(_accident.pending == 1)
@@ -157,7 +157,7 @@ namespace Transport_System
                         dteSettleDate.Enabled = true;
                         txtSettleValue.Enabled = true;
 
-                        dteSettleDate.Value = _accident.settlement_date.GetValueOrDefault();
+                        dteSettleDate.Value = _accident.settlement_date.GetValueOrDefault(DateTime.Today);
                         txtSettleValue.Text = _accident.settlement_value;
                     }
                 }
@@ -182,7 +182,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var frm = new FrmChooseVehicle();
+            using var frm = new FrmChooseVehicle();
             frm.ChooseVehichle += F_ChooseVehichle;
             frm.ShowDialog();
         }

@@ -36,7 +36,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var f = new FrmChooseVehicle();
+            using var f = new FrmChooseVehicle();
 
             f.ChooseVehichle += F_ChooseVehichle;
 
@@ -152,9 +152,9 @@ namespace Transport_System
                     txtStandDepValue.Text = @"" + _financial.standard_depreciation_value;
                     txtStandDepRate.Text = @"" + _financial.standard_depreciation_rate;
                     txtPresentPrice.Text = @"" + _financial.present_market_price;
-                    dteEntranceDate.Value = _financial.date_of_entrance?? new DateTime();
+                    dteEntranceDate.Value = _financial.date_of_entrance ?? DateTime.Today;
                     txtStandUsesTime.Text = _financial.standard_uses_time ?? "";
-                    dteFinishDate.Value = _financial.finished_date?? new DateTime();
+                    dteFinishDate.Value = _financial.finished_date ?? DateTime.Today;
                     txtRestOfDur.Text = _financial.rest_of_the_durations;
                     txtStandFinan.Text = _financial.standard_financial_benefites_per_month;
                     txtActualFinan.Text = _financial.actual_financial_benefites_per_month;

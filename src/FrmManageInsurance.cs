@@ -37,7 +37,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var frm = new FrmChooseVehicle();
+            using var frm = new FrmChooseVehicle();
             frm.ChooseVehichle += F_ChooseVehichle;
             frm.ShowDialog();
         }
@@ -128,6 +128,7 @@ namespace Transport_System
                 _ctx.SaveChanges();
                 // The follow-up check and insert use a fresh context. After this, _insurance is no
                 // longer tracked by _ctx.
+                _ctx.Dispose();
                 _ctx = new MyEntities();
 
                 // Offered only when an update marks the policy paid and no unpaid policy remains
@@ -273,7 +274,7 @@ namespace Transport_System
                         chkPaid.Checked = true;
                         dtePayDate.Enabled = true;
                         txtValueOfPrem.Enabled = true;
-                        dtePayDate.Value = _insurance.payment_date ?? DateTime.MinValue;
+                        dtePayDate.Value = _insurance.payment_date ?? DateTime.Today;
                         txtValueOfPrem.Text = _insurance.value_of_premium;
                     }
                 }

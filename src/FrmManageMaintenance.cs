@@ -31,7 +31,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var frOther = new FrmChooseVehicle();
+            using var frOther = new FrmChooseVehicle();
             frOther.ChooseVehichle += F_ChooseVehichle;
             frOther.ShowDialog();
         }
@@ -115,8 +115,8 @@ namespace Transport_System
                         txtRef.Text = _maintenance.vehicles.@ref;
                         txtVehicle.Text = _maintenance.vehicles.vehicle_make.make_name + " " + _maintenance.vehicles.vehicle_model.model_name;
 
-                        dteSignalDate.Value = _maintenance.date_of_signal_for_maintenance.GetValueOrDefault();
-                        dteFinalSignalDate.Value = _maintenance.final_date_of_signal_for_maintenance.GetValueOrDefault();
+                        dteSignalDate.Value = _maintenance.date_of_signal_for_maintenance.GetValueOrDefault(DateTime.Today);
+                        dteFinalSignalDate.Value = _maintenance.final_date_of_signal_for_maintenance.GetValueOrDefault(DateTime.Today);
                         // Only 1 counts as closed; save writes 1 or 0.
                         chkClosed.Checked = _maintenance.closed == 1;
                         txtStandKM.Text = _maintenance.standard_km_of_maintenance;

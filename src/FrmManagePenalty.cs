@@ -29,7 +29,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var o = new FrmChooseVehicle();
+            using var o = new FrmChooseVehicle();
             o.ChooseVehichle += F_ChooseVehichle;
             o.ShowDialog();
         }
@@ -39,6 +39,8 @@ namespace Transport_System
             if (!MyTools.HavePrivilege(MyPrivileges.Vehicle400.Driver, showMessage: true)) return;
             var a = new FrmDrivers();
             a.ShowDialog();
+            // The driver just added if there is one, otherwise the one chosen before.
+            var driverId = a.LastId > 0 ? a.LastId : cbxDriver.SelectedValue;
 
             using (var ctx = new MyEntities())
             {
@@ -46,9 +48,7 @@ namespace Transport_System
                 // Rebinding DataSource drops the selection, which the next line restores.
                 cbxDriver.DataSource = ctx.drivers.OrderBy(s => s.driver_name).ToList();
             }
-            // Selects the driver just added if there is one, otherwise the penalty's current
-            // driver.
-            cbxDriver.SelectedValue = a.LastId > 0 ? a.LastId : _penalty.driver_id;
+            if (driverId != null) cbxDriver.SelectedValue = driverId;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -145,7 +145,7 @@ namespace Transport_System
                     VehicleId = _penalty.vehicle_id ?? 0;
                     txtRef.Text = _penalty.vehicles.@ref;
                     txtVehicle.Text = _penalty.vehicles.vehicle_make.make_name + " " + _penalty.vehicles.vehicle_model.model_name;
-                    dteDateOfPenalty.Value = _penalty.penalty_date.GetValueOrDefault();
+                    dteDateOfPenalty.Value = _penalty.penalty_date.GetValueOrDefault(DateTime.Today);
                     cbxDriver.SelectedValue = _penalty.driver_id;
                     if (_penalty.returned == 0)
                     {
@@ -156,7 +156,7 @@ namespace Transport_System
                     {
                         chkReturned.Checked = true;
                         chkReturned.Enabled = true;
-                        dteReturnDocDate.Value = _penalty.return_document_date.GetValueOrDefault();
+                        dteReturnDocDate.Value = _penalty.return_document_date.GetValueOrDefault(DateTime.Today);
                     }
                 }
             }

@@ -33,7 +33,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var frm = new FrmChooseVehicle();
+            using var frm = new FrmChooseVehicle();
             frm.ChooseVehichle += F_ChooseVehichle;
             frm.ShowDialog();
         }
@@ -162,7 +162,7 @@ namespace Transport_System
                         // The company first: selecting it reloads the point list.
                         cbxToCompany.SelectedValue = _transfer.to_com_id;
                         cbxToPoint.SelectedValue = _transfer.to_point_id;
-                        dteDate.Value = _transfer.date.GetValueOrDefault();
+                        dteDate.Value = _transfer.date.GetValueOrDefault(DateTime.Today);
                         rtxNotes.Text = _transfer.notes;
                         break;
                 }

@@ -329,9 +329,12 @@ namespace Transport_System
             {
                 if (cbxMake.SelectedIndex == -1) return;
                 int makeId = CodeTecNumbers.GetIntegerNumber(cbxMake.SelectedValue);
+                var modelId = cbxModel.SelectedValue;
                 cbxModel.DataSource = _ctx.vehicle_model.Where(s => s.make_id == makeId).OrderBy(s => s.model_name).ToList();
                 cbxModel.DisplayMember = Tools.MyClasses.Model.Name;
                 cbxModel.ValueMember = Tools.MyClasses.Model.Id;
+                // The model chosen before stays chosen.
+                if (modelId != null) cbxModel.SelectedValue = modelId;
             }
             catch (Exception ex)
             {
@@ -345,9 +348,12 @@ namespace Transport_System
             {
                 if (cbxCompany.SelectedIndex == -1) return;
                 int companyId = CodeTecNumbers.GetIntegerNumber(cbxCompany.SelectedValue);
+                var pointId = cbxPoint.SelectedValue;
                 cbxPoint.DataSource = _ctx.points_info.Where(s => s.company_id == companyId).OrderBy(s => s.name).ToList();
                 cbxPoint.DisplayMember = PointsInfo.Name;
                 cbxPoint.ValueMember = PointsInfo.Id;
+                // The point chosen before stays chosen.
+                if (pointId != null) cbxPoint.SelectedValue = pointId;
             }
             catch (Exception ex)
             {

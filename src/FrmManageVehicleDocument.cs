@@ -80,7 +80,7 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            var f = new FrmChooseVehicle();
+            using var f = new FrmChooseVehicle();
             f.ChooseVehichle += F_ChooseVehichle;
             f.ShowDialog();
         }
@@ -240,6 +240,7 @@ namespace Transport_System
                             dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value = buffer;
 
                             imgImage.Image = null;
+                            image.Dispose();
                             // Clearing FileName makes the next dialog open blank.
                             dlgPicture.FileName = "";
                         }

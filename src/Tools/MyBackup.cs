@@ -53,10 +53,10 @@ namespace Transport_System.Tools
                 if (!Directory.Exists(DefaultBackupDirectory)) { Directory.CreateDirectory(DefaultBackupDirectory); }
                 if (userChoosePath)
                 {
-                    var backupDialog = new SaveFileDialog { Filter = @"Codetec File (*.codetec)|*.codetec|SQL File(*.sql)|*.sql", FilterIndex = 0, RestoreDirectory = true };
+                    using var backupDialog = new SaveFileDialog { Filter = @"Codetec File (*.codetec)|*.codetec|SQL File(*.sql)|*.sql", FilterIndex = 0, RestoreDirectory = true };
 
                     if (backupDialog.ShowDialog() == DialogResult.OK)
-                    { backupPath = backupDialog.FileName; }
+                    { backupPath = backupDialog.FileName; useEncryption &= !backupPath.EndsWith(".sql", StringComparison.OrdinalIgnoreCase); }
                 }
                 else if (withCurrentDate)
                 { backupPath = Path(true, ""); }
@@ -113,10 +113,10 @@ namespace Transport_System.Tools
                 if (!Directory.Exists(DefaultBackupDirectory)) { Directory.CreateDirectory(DefaultBackupDirectory); }
                 if (userChoosePath)
                 {
-                    var backupDialog = new OpenFileDialog { Filter = @"Codetec File (*.codetec)|*.codetec|SQL File(*.sql)|*.sql", FilterIndex = 0, RestoreDirectory = true };
+                    using var backupDialog = new OpenFileDialog { Filter = @"Codetec File (*.codetec)|*.codetec|SQL File(*.sql)|*.sql", FilterIndex = 0, RestoreDirectory = true };
 
                     if (backupDialog.ShowDialog() == DialogResult.OK)
-                    { restorePath = backupDialog.FileName; }
+                    { restorePath = backupDialog.FileName; useEncryption &= !restorePath.EndsWith(".sql", StringComparison.OrdinalIgnoreCase); }
                 }
                 else if (useOtherFileName)
                 { restorePath = Path(false, fileName); }

@@ -158,6 +158,59 @@ namespace Transport_System.Tests
             Assert.Equal(string.Format(Resources.AnotherUnpaidInsuranceCurrentlyExistsForCurrentVehicle,
                 vehicle.@ref, unpaid.final_signal_date.ToShortDateString()), CodeTecMessage.LastMessage);
         }
+
+        [Fact]
+        public void RecordsStoredWithoutDatesOpenWithAllTheirOtherFields()
+        {
+            var vehicle = TestData.Vehicle("Dateless");
+            financial_info_of_vehicles financial;
+            maintenance maintenance;
+            accident accident;
+            using (var db = new MyEntities())
+            {
+                var driver = db.drivers.Add(new drivers { driver_name = "Dateless driver" });
+                financial = db.financial_info_of_vehicles.Add(new financial_info_of_vehicles { vehicle_id = vehicle.vehicle_id, actual_financial_benefites_per_month = "500" });
+                maintenance = db.maintenance.Add(new maintenance { vehicle_id = vehicle.vehicle_id, notes = "Oil" });
+                accident = db.accident.Add(new accident { vehicle_id = vehicle.vehicle_id, drivers = driver, pending = 0, settlement_value = "300" });
+                db.SaveChanges();
+            }
+            foreach (var (frm, box, text) in new (Form, string, string)[]
+            {
+                (new FrmManageFinancialInfo(MyTypes.State.Update, financial.finance_id), "txtActualFinan", "500"),
+                (new FrmManageMaintenance(MyTypes.State.Update, maintenance.maintenance_id), "rtxNotes", "Oil"),
+                (new FrmManageAccident(MyTypes.State.Update, accident.accident_id), "txtSettleValue", "300")
+            })
+                using (frm)
+                {
+                    frm.Show();
+                    Assert.Equal(text, TestData.Find<Control>(frm, box).Text);
+                }
+        }
+
+        [Theory]
+        [InlineData(MyTypes.State.Insert)]
+        [InlineData(MyTypes.State.Update)]
+        public void PenaltyKeepsTheDriverChosenWhenAddDriverIsClosedWithoutAdding(MyTypes.State state)
+        {
+            var vehicle = TestData.Vehicle("Penalty " + state);
+            var chosen = new drivers { driver_name = "Penalty chosen " + state };
+            var penalty = new penalties { vehicle_id = vehicle.vehicle_id, returned = 0, drivers = new drivers { driver_name = "Penalty first " + state } };
+            using (var db = new MyEntities())
+            {
+                db.drivers.Add(chosen);
+                if (state == MyTypes.State.Update) db.penalties.Add(penalty);
+                db.SaveChanges();
+            }
+            using var frm = new FrmManagePenalty(state, penalty.penalty_id);
+            frm.Show();
+            var box = TestData.Find<ComboBox>(frm, "cbxDriver");
+            box.SelectedValue = chosen.driver_id;
+
+            TestData.WhenOpen<FrmDrivers>(d => d.Close());
+            TestData.Find<Button>(frm, "btnAddDriver").PerformClick();
+
+            Assert.Equal(chosen.driver_id, box.SelectedValue);
+        }
     }
 
     /// <summary>Rows and form steps the tests share.</summary>

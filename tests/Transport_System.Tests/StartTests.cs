@@ -139,6 +139,21 @@ namespace Transport_System.Tests
         }
 
         [Fact]
+        public void UpdateCheckFailingInTheBackgroundLeavesTheUpdateLabelHidden()
+        {
+            using var splash = Start("admin", "admin");
+            using var main = OpenMain();
+            var work = new DoWorkEventArgs(null);
+            Func<string, object[], object> call = (name, args) => typeof(FrmMain).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
+
+            // The update file's host (an .example name) never resolves.
+            call("backgroundWorker1_DoWork", new object[] { null, work });
+            call("backgroundWorker1_RunWorkerCompleted", new object[] { null, new RunWorkerCompletedEventArgs(work.Result, null, false) });
+
+            Assert.False(((ToolStripItem)typeof(FrmMain).GetField("tlCheckUpdate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Visible);
+        }
+
+        [Fact]
         public void InformationSavesTheInfoRowAndTheDisplaySettings()
         {
             var toolbar = Settings.Default.ShowToolbar;

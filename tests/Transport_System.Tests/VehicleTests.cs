@@ -118,10 +118,19 @@ namespace Transport_System.Tests
                 });
                 Find<Button>(list, "btnAdd").PerformClick();
 
+                // A model of the same make and a point of the same company listed before the vehicle's own.
+                using (var db = new MyEntities())
+                {
+                    db.vehicle_model.Add(new vehicle_model { model_name = "A model L100", make_id = edited.make_id });
+                    db.points_info.Add(new points_info { name = "A point L100", company_id = 1 });
+                    db.SaveChanges();
+                }
                 Find<TextBox>(list, "txtSearch").Text = "L100";
                 TestData.WhenOpen<FrmManageVehicle>(f =>
                 {
                     Find<TextBox>(f, "txtPlate").Text = "Plate L100";
+                    Find<ComboBox>(f, "cbxModel").Focus();
+                    Find<ComboBox>(f, "cbxPoint").Focus();
                     Find<Button>(f, "btnSave").PerformClick();
                 });
                 Find<Button>(list, "btnEdit").PerformClick();
@@ -129,7 +138,9 @@ namespace Transport_System.Tests
                 Find<TextBox>(list, "txtSearch").Text = "L";
                 var shown = Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (view_vehicles)r.DataBoundItem).ToList();
                 Assert.Contains(shown, v => v.Ref == "L200" && v.model_id == edited.model_id && v.company_id == 1);
-                Assert.Contains(shown, v => v.Ref == "L100" && v.Plate == "Plate L100");
+                Assert.Contains(shown, v => v.Ref == "L100" && v.Plate == "Plate L100" && v.model_id == edited.model_id);
+                using (var db = new MyEntities())
+                    Assert.Equal(edited.point_name_id, db.vehicles.Single(v => v.vehicle_id == edited.vehicle_id).point_name_id);
             }
         }
 
