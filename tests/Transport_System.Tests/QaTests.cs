@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Transport_System.Data;
 using Transport_System.Tools;
 using Xunit;
+using static Transport_System.Tests.TestData;
 
 namespace Transport_System.Tests
 {
@@ -18,9 +19,9 @@ namespace Transport_System.Tests
                 vehicleTypes = db.others.Where(o => o.type == 1).Select(o => o.name).ToList();
             var frm = new FrmOtherTables(MyTypes.TypeOthers.Document);
             frm.Show();
-            var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+            var grid = Find<DataGridView>(frm, "dataGridView1");
             grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
-            var navigator = (BindingNavigator)frm.Controls.Find("bindingNavigator1", true)[0];
+            var navigator = Find<BindingNavigator>(frm, "bindingNavigator1");
             var type = (ToolStripComboBox)navigator.Items["cbxType"];
             type.SelectedItem = type.Items.Cast<MyClasses.MyTypes>().First(t => t.Type == (int)MyTypes.TypeOthers.Vehicle);
 
@@ -56,8 +57,8 @@ namespace Transport_System.Tests
             {
                 frm.Show();
                 Application.DoEvents();
-                ((Button)frm.Controls.Find("btnNext", true)[0]).PerformClick();
-                ((Button)frm.Controls.Find("btnBack", true)[0]).PerformClick();
+                Find<Button>(frm, "btnNext").PerformClick();
+                Find<Button>(frm, "btnBack").PerformClick();
             }
 
             using (var db = new MyEntities())
@@ -80,16 +81,16 @@ namespace Transport_System.Tests
             using (var frm = new FrmYearlyMechanic(year))
             {
                 frm.Show();
-                var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+                var grid = Find<DataGridView>(frm, "dataGridView1");
                 grid.CurrentCell = grid.Rows[0].Cells["colPaid"];
                 grid.BeginEdit(true);
                 ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
                 grid.EndEdit();
                 // The cell stays current in its edit, as after a click.
                 grid.BeginEdit(false);
-                ((Button)frm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Find<Button>(frm, "btnSave").PerformClick();
                 // Another year's unpaid row is not shown ticked.
-                ((NumericUpDown)frm.Controls.Find("nudYear", true)[0]).Value = year - 1;
+                Find<NumericUpDown>(frm, "nudYear").Value = year - 1;
                 Assert.Equal(false, grid.Rows[0].Cells["colPaid"].EditedFormattedValue);
             }
             using (var db = new MyEntities())
@@ -97,7 +98,7 @@ namespace Transport_System.Tests
             using (var frm = new FrmYearlyMechanic(year))
             {
                 frm.Show();
-                Assert.Equal(true, ((DataGridView)frm.Controls.Find("dataGridView1", true)[0]).Rows[0].Cells["colPaid"].Value);
+                Assert.Equal(true, Find<DataGridView>(frm, "dataGridView1").Rows[0].Cells["colPaid"].Value);
             }
         }
 
@@ -113,11 +114,11 @@ namespace Transport_System.Tests
             }
             using var frm = new FrmYearlyMechanic(2096);
             frm.Show();
-            var grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+            var grid = Find<DataGridView>(frm, "dataGridView1");
             grid.CurrentCell = grid.Rows[1].Cells[0];
             CodeTecLib.CodeTecMessage.LastMessage = null;
 
-            ((NumericUpDown)frm.Controls.Find("nudYear", true)[0]).Value = 2097;
+            Find<NumericUpDown>(frm, "nudYear").Value = 2097;
 
             Assert.Null(CodeTecLib.CodeTecMessage.LastMessage);
             Assert.Equal(1, grid.Rows.Count);
