@@ -103,7 +103,7 @@ namespace Transport_System
             dataGridView1.Rows[e.RowIndex].ErrorText = e.Exception.Message;
         }
 
-        private void FrmCompanies_HelpButtonClicked(object sender, CancelEventArgs e)
+        private void FrmListPrivileges_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             MyInformation.Msg.ShowInfoMessage("\r\nShortcuts:\r\n\r\nCtrl+S : Save");
         }
@@ -424,7 +424,7 @@ namespace Transport_System
             Controls.Add(dataGridView1);
             Controls.Add(bindingNavigator1);
             Name = "FrmListPrivileges";
-            HelpButtonClicked += FrmCompanies_HelpButtonClicked;
+            HelpButtonClicked += FrmListPrivileges_HelpButtonClicked;
             Load += FrmListPrivileges_Load;
             KeyDown += FrmListPrivileges_KeyDown;
             ((ISupportInitialize)bindingNavigator1).EndInit();

@@ -33,23 +33,23 @@ namespace Transport_System
             {
                 // Set to true when a required field is empty. Both checks run before returning so
                 // that every missing field gets its error mark.
-                var valid = false;
+                var error = false;
 
                 // txtRef is read-only and filled only by the vehicle chooser, so empty text means
                 // no vehicle has been picked.
                 if (txtRef.Text.Length == 0)
                 {
                     errorProvider1.SetError(txtRef, Resources.required);
-                    valid = true;
+                    error = true;
                 }
 
                 if (cbxDriver.SelectedIndex == -1)
                 {
                     errorProvider1.SetError(cbxDriver, Resources.required);
-                    valid = true;
+                    error = true;
                 }
 
-                if (valid) return;
+                if (error) return;
 
                 var p = 0;
                 if (chkPending.Checked)

@@ -47,18 +47,17 @@ namespace Transport_System
         {
             try
             {
-                var success = false;
+                var error = false;
 
                 // txtRef is read-only and filled only by the vehicle chooser, so an empty
                 // reference means no vehicle has been picked yet.
                 if (txtRef.Text.Length == 0)
                 {
                     errorProvider1.SetError(txtRef, Resources.required);
-                    // Here "success" marks a failed required-field check and stops the save.
-                    success = true;
+                    error = true;
                 }
 
-                if (success)
+                if (error)
                     return;
 
                 //Add

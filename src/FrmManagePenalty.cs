@@ -55,23 +55,22 @@ namespace Transport_System
         {
             try
             {
-                var isValid = false;
+                var error = false;
                 // txtRef is read-only and filled only by the vehicle chooser or the loaded record,
                 // so empty text means no vehicle was picked.
                 if (txtRef.Text.Length == 0)
                 {
                     errorProvider1.SetError(txtRef, Resources.required);
-                    isValid = true;
+                    error = true;
                 }
 
                 if (cbxDriver.SelectedIndex == -1)
                 {
                     errorProvider1.SetError(cbxDriver, Resources.required);
-                    isValid = true;
+                    error = true;
                 }
-                // Both checks run before returning, so every missing field is flagged at once. The
-                // flag is true when validation fails.
-                if (isValid) return;
+                // Both checks run before returning, so every missing field is flagged at once.
+                if (error) return;
 
                 _penalty.vehicle_id = VehicleId;
                 _penalty.driver_id = cbxDriver.SelectedValue.GetIntegerNumber(false);

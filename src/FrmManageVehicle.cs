@@ -212,8 +212,8 @@ namespace Transport_System
                 CodeTecFunctions.ClearAllTextBoxes(tblMain);
                 // The proposed reference is the next auto number plus 1000. For example, 57 gives
                 // "1057".
-                int max = MyConnection.GetNextAutoNb(Tools.MyClasses.Vehicle.TblName);
-                txtRef.Text = (max + 1000).ToString();
+                int nextId = MyConnection.GetNextAutoNb(Tools.MyClasses.Vehicle.TblName);
+                txtRef.Text = (nextId + 1000).ToString();
                 txtRef.Focus();
             }
             catch (Exception ex)
@@ -418,8 +418,8 @@ namespace Transport_System
                 {
                     _vehicle = new vehicles(); // new entity
                     _ctx.vehicles.Local.Add(_vehicle);
-                    int max = MyConnection.GetNextAutoNb(Tools.MyClasses.Vehicle.TblName);
-                    txtRef.Text = (max + 1000).ToString();
+                    int nextId = MyConnection.GetNextAutoNb(Tools.MyClasses.Vehicle.TblName);
+                    txtRef.Text = (nextId + 1000).ToString();
                 }
 
                 // Without a binding source there is no list to step through, and btnBack and
