@@ -147,12 +147,12 @@ namespace Transport_System
             {
                 var list = new List<Types>
                 {
-                    new Types(100, "File"),
-                    new Types(200, "View"),
-                    new Types(300, "Company"),
-                    new Types(400, "Vehicle"),
-                    new Types(500, "Transfer"),
-                    new Types(600, "Reports")
+                    new Types((int)MyTypes.TypePrivilege.File100, "File"),
+                    new Types((int)MyTypes.TypePrivilege.View200, "View"),
+                    new Types((int)MyTypes.TypePrivilege.Company300, "Company"),
+                    new Types((int)MyTypes.TypePrivilege.Vehicle400, "Vehicle"),
+                    new Types((int)MyTypes.TypePrivilege.Transfer500, "Transfer"),
+                    new Types((int)MyTypes.TypePrivilege.Reports600, "Reports")
                 };
                 return list;
             }

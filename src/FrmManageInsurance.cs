@@ -70,7 +70,7 @@ namespace Transport_System
             {
                 // Must use the same type filter as Load, or the policy list changes after adding a
                 // type.
-                cbxTypePolicy.DataSource = ctx.others.Where(s => s.type == 3).OrderBy(s => s.name).ToList();
+                cbxTypePolicy.DataSource = ctx.others.Where(s => s.type == (int)TypeOthers.Policy).OrderBy(s => s.name).ToList();
             }
 
             // Same as the company list: pick the new type, or else restore the record's type.
@@ -225,7 +225,7 @@ namespace Transport_System
 
                 chkPaid.Checked = false;
 
-                cbxTypePolicy.DataSource = _ctx.others.Where(s => s.type == 3).OrderBy(s => s.name).ToList();
+                cbxTypePolicy.DataSource = _ctx.others.Where(s => s.type == (int)TypeOthers.Policy).OrderBy(s => s.name).ToList();
                 // SelectedValue assignments below rely on these member names matching the entity
                 // properties.
                 cbxTypePolicy.DisplayMember = "name";

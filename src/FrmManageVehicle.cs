@@ -384,11 +384,11 @@ namespace Transport_System
                 cbxMake.ValueMember = Tools.MyClasses.Make.Id;
 
                 // Other
-                cbxTypeVehicle.DataSource = _ctx.others.Where(s => s.type == 1).OrderBy(s => s.name).ToList();
+                cbxTypeVehicle.DataSource = _ctx.others.Where(s => s.type == (int)MyTypes.TypeOthers.Vehicle).OrderBy(s => s.name).ToList();
                 cbxTypeVehicle.DisplayMember = Others.Name;
                 cbxTypeVehicle.ValueMember = Others.Id;
 
-                cbxTypeFuel.DataSource = _ctx.others.Where(s => s.type == 2).OrderBy(s => s.name).ToList();
+                cbxTypeFuel.DataSource = _ctx.others.Where(s => s.type == (int)MyTypes.TypeOthers.Fuel).OrderBy(s => s.name).ToList();
                 cbxTypeFuel.DisplayMember = Others.Name;
                 cbxTypeFuel.ValueMember = Others.Id;
 
@@ -445,7 +445,7 @@ namespace Transport_System
             // items are not tracked by _ctx, and only their name and id members are used.
             using (var ctx = new MyEntities())
             {
-                cbxTypeFuel.DataSource = ctx.others.Where(s => s.type == 2).OrderBy(s => s.name).ToList();
+                cbxTypeFuel.DataSource = ctx.others.Where(s => s.type == (int)MyTypes.TypeOthers.Fuel).OrderBy(s => s.name).ToList();
                 cbxTypeFuel.DisplayMember = Others.Name;
                 cbxTypeFuel.ValueMember = Others.Id;
             }
@@ -461,7 +461,7 @@ namespace Transport_System
             f.ShowDialog();
             using (var ctx = new MyEntities())
             {
-                cbxTypeVehicle.DataSource = ctx.others.Where(s => s.type == 1).OrderBy(s => s.name).ToList();
+                cbxTypeVehicle.DataSource = ctx.others.Where(s => s.type == (int)MyTypes.TypeOthers.Vehicle).OrderBy(s => s.name).ToList();
                 cbxTypeVehicle.DisplayMember = Others.Name;
                 cbxTypeVehicle.ValueMember = Others.Id;
             }

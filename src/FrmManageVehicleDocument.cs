@@ -332,9 +332,9 @@ namespace Transport_System
                 _ctx.Configuration.ProxyCreationEnabled = false;
                 _ctx.vehicles.Where(s => s.vehicle_id == VehicleId).Include(s => s.vehicle_make).Include(s => s.vehicle_model).Load();
                 _ctx.docs_vehicle.Load();
-                // Only others rows with type 4 feed the document-type combo, sorted by name.
+                // Only others rows of the document type feed the document-type combo, sorted by name.
                 othersBindingSource.DataSource =
-                    _ctx.others.Where(s => s.type == 4).OrderBy(s => s.name).ToList();
+                    _ctx.others.Where(s => s.type == (int)MyTypes.TypeOthers.Document).OrderBy(s => s.name).ToList();
 
                 // In Update state the vehicle cannot be changed.
                 if (_state == State.Update) txtRef.Enabled = false;

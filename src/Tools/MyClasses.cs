@@ -69,10 +69,10 @@ namespace Transport_System.Tools
             /// </summary>
             public static List<MyTypes> GetTypes()
             {
-                var types1 = new MyTypes { Name = Resources.typeOfFuel, Type = 2 };
-                var types2 = new MyTypes { Name = Resources.typeOfVehicle, Type = 1 };
-                var types3 = new MyTypes { Name = Resources.typeOfPolicy, Type = 3 };
-                var types4 = new MyTypes { Name = Resources.typeOfDocuments, Type = 4 };
+                var types1 = new MyTypes { Name = Resources.typeOfFuel, Type = (int)Tools.MyTypes.TypeOthers.Fuel };
+                var types2 = new MyTypes { Name = Resources.typeOfVehicle, Type = (int)Tools.MyTypes.TypeOthers.Vehicle };
+                var types3 = new MyTypes { Name = Resources.typeOfPolicy, Type = (int)Tools.MyTypes.TypeOthers.Policy };
+                var types4 = new MyTypes { Name = Resources.typeOfDocuments, Type = (int)Tools.MyTypes.TypeOthers.Document };
                 var types = new List<MyTypes> { types1, types2, types3, types4 };
                 return types;
             }
