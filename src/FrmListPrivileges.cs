@@ -181,8 +181,7 @@ namespace Transport_System
                 {
                     eCurr++;
                     tlTotals.Text = eCurr + "/" + eTot;
-                    string tr = translate.translate(p.en, _key, "en", tlLanguage.Text);
-                    p.@other = tr;
+                    p.other = translate.translate(p.en, _key, "en", tlLanguage.Text);
                 }
                 dataGridView1.Refresh();
             }

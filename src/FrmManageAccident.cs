@@ -51,15 +51,11 @@ namespace Transport_System
 
                 if (error) return;
 
-                var p = 0;
-                if (chkPending.Checked)
-                    p = 1;
-
                 _accident.accident_number = txtAccidentNb.Text;
                 _accident.claim_number = txtClaimNb.Text;
                 _accident.date = dteAccidentDate.Value;
                 _accident.driver_id = CodeTecNumbers.GetIntegerNumber(cbxDriver.SelectedValue, false);
-                _accident.pending = p;
+                _accident.pending = chkPending.Checked ? 1 : 0;
 
                 // A pending case keeps no settlement date.
                 if (chkPending.Checked)

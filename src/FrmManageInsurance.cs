@@ -55,8 +55,8 @@ namespace Transport_System
             }
 
             // Rebinding DataSource resets the selection. This picks the company just added, or
-            // else restores the record's company. The int? cast gives both branches one type.
-            cbxInsuranceCompany.SelectedValue = frm.LastId > 0 ? (int?)frm.LastId : _insurance.insurance_company_id;
+            // else restores the record's company.
+            cbxInsuranceCompany.SelectedValue = frm.LastId > 0 ? frm.LastId : _insurance.insurance_company_id;
         }
 
         private void btnAddTypePolicy_Click(object sender, EventArgs e)
@@ -74,7 +74,7 @@ namespace Transport_System
             }
 
             // Same as the company list: pick the new type, or else restore the record's type.
-            cbxTypePolicy.SelectedValue = frm.LastId > 0 ? (int?)frm.LastId : _insurance.type_of_policy;
+            cbxTypePolicy.SelectedValue = frm.LastId > 0 ? frm.LastId : _insurance.type_of_policy;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace Transport_System
                     }
 
                 _insurance.final_signal_date = dteFinalSignalDate.Value;
-                _insurance.insurance_company_id = (int?) cbxInsuranceCompany.SelectedValue.GetIntegerNumber();
+                _insurance.insurance_company_id = cbxInsuranceCompany.SelectedValue.GetIntegerNumber();
                 // Paid state is stored as 1 or 0; the payment date is kept only when paid.
                 _insurance.is_paid = chkPaid.Checked ? 1 : 0;
                 if (chkPaid.Checked)
@@ -121,7 +121,7 @@ namespace Transport_System
                 _insurance.policy_number = txtPolicyNb.Text;
                 _insurance.policy_value = txtPolicyValue.Text;
                 _insurance.signal_date = dteSignalDate.Value;
-                _insurance.type_of_policy = (int?) cbxTypePolicy.SelectedValue.GetIntegerNumber();
+                _insurance.type_of_policy = cbxTypePolicy.SelectedValue.GetIntegerNumber();
                 _insurance.value_of_premium = txtValueOfPrem.Text;
                 _insurance.vehicle_id = VehicleId;
 
@@ -148,10 +148,10 @@ namespace Transport_System
                                 var newInsurance = new insurance
                                 {
                                     vehicle_id = VehicleId,
-                                    insurance_company_id = (int?) cbxInsuranceCompany.SelectedValue.GetIntegerNumber(),
+                                    insurance_company_id = cbxInsuranceCompany.SelectedValue.GetIntegerNumber(),
                                     signal_date = DateTime.Now.AddYears(1).AddMonths(-1),
                                     final_signal_date = DateTime.Now.AddYears(1),
-                                    type_of_policy = (int?) cbxTypePolicy.SelectedValue.GetIntegerNumber(),
+                                    type_of_policy = cbxTypePolicy.SelectedValue.GetIntegerNumber(),
                                     policy_number = txtPolicyNb.Text,
                                     policy_value = txtPolicyValue.Text,
                                     is_paid = 0,

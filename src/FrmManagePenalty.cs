@@ -112,7 +112,7 @@ namespace Transport_System
 
         private void FrmManagePenalty_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.Control && e.KeyCode == Keys.S)) btnSave_Click(sender, e);
+            if (e.Control && e.KeyCode == Keys.S) btnSave_Click(sender, e);
         }
 
         private void FrmManagePenalty_Load(object sender, EventArgs e)

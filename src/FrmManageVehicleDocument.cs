@@ -179,10 +179,9 @@ namespace Transport_System
                 {
                     imgImage.Image = null;
 
-                    if (dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value is byte[])
+                    if (dataGridView1.Rows[e.RowIndex].Cells[imageDataGridViewImageColumn.Index].Value is byte[] bytes)
                     {
-                        var ms = new MemoryStream((Byte[])dataGridView1.Rows[e.RowIndex]
-                            .Cells[imageDataGridViewImageColumn.Index].Value);
+                        var ms = new MemoryStream(bytes);
                         imgImage.Image = new Bitmap(ms);
                     }
                 }
@@ -278,11 +277,11 @@ namespace Transport_System
 
         private void docsvehicleBindingSource_AddingNew(object sender, AddingNewEventArgs e)
         {
-            e.NewObject = new docs_vehicle();
-            var It = (docs_vehicle)e.NewObject;
+            var document = new docs_vehicle();
+            e.NewObject = document;
             // Only entities in Local reach the save loop, where vehicle_id is filled in. A new row
             // keeps its default vehicle_id until then.
-            _ctx.docs_vehicle.Local.Add(It);
+            _ctx.docs_vehicle.Local.Add(document);
         }
 
         private void F_ChooseVehichle(object sender, ChooseVehichleEventArgs e)

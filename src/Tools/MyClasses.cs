@@ -69,12 +69,13 @@ namespace Transport_System.Tools
             /// </summary>
             public static List<MyTypes> GetTypes()
             {
-                var types1 = new MyTypes { Name = Resources.typeOfFuel, Type = (int)Tools.MyTypes.TypeOthers.Fuel };
-                var types2 = new MyTypes { Name = Resources.typeOfVehicle, Type = (int)Tools.MyTypes.TypeOthers.Vehicle };
-                var types3 = new MyTypes { Name = Resources.typeOfPolicy, Type = (int)Tools.MyTypes.TypeOthers.Policy };
-                var types4 = new MyTypes { Name = Resources.typeOfDocuments, Type = (int)Tools.MyTypes.TypeOthers.Document };
-                var types = new List<MyTypes> { types1, types2, types3, types4 };
-                return types;
+                return new List<MyTypes>
+                {
+                    new MyTypes { Name = Resources.typeOfFuel, Type = (int)Tools.MyTypes.TypeOthers.Fuel },
+                    new MyTypes { Name = Resources.typeOfVehicle, Type = (int)Tools.MyTypes.TypeOthers.Vehicle },
+                    new MyTypes { Name = Resources.typeOfPolicy, Type = (int)Tools.MyTypes.TypeOthers.Policy },
+                    new MyTypes { Name = Resources.typeOfDocuments, Type = (int)Tools.MyTypes.TypeOthers.Document }
+                };
             }
         }
 
