@@ -163,25 +163,25 @@ namespace Transport_System
             // An empty language code leaves every row unchanged.
             if (string.IsNullOrEmpty(tlLanguage.Text)) return;
 
-            int eTot = _ctx.privileges.Local.Count;
-            int eCurr = 0;
+            int total = _ctx.privileges.Local.Count;
+            int current = 0;
 
             tlTotals.Visible = true;
-            CodeTecProgress pb = new CodeTecProgress();
+            CodeTecProgress progress = new CodeTecProgress();
             try
             {
-                pb.StartProgress();
+                progress.StartProgress();
 
-                YandexTranslator translate = new YandexTranslator();
+                YandexTranslator translator = new YandexTranslator();
 
                 // Sends one request per row on the UI thread. With 40 rows the counter runs 1/40
                 // to 40/40. A failure stops the loop, and rows already done keep their new text,
                 // unsaved.
                 foreach (privileges p in _ctx.privileges.Local.ToList())
                 {
-                    eCurr++;
-                    tlTotals.Text = eCurr + "/" + eTot;
-                    p.other = translate.translate(p.en, _key, "en", tlLanguage.Text);
+                    current++;
+                    tlTotals.Text = current + "/" + total;
+                    p.other = translator.translate(p.en, _key, "en", tlLanguage.Text);
                 }
                 dataGridView1.Refresh();
             }
@@ -193,7 +193,7 @@ namespace Transport_System
             {
                 // Runs on success and failure, so the progress display and counter never stay
                 // visible.
-                pb.StopProgress();
+                progress.StopProgress();
                 tlTotals.Visible = false;
             }
         }

@@ -31,9 +31,9 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            using var frOther = new FrmChooseVehicle();
-            frOther.ChooseVehichle += F_ChooseVehichle;
-            frOther.ShowDialog();
+            using var frm = new FrmChooseVehicle();
+            frm.ChooseVehichle += F_ChooseVehichle;
+            frm.ShowDialog();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -125,9 +125,9 @@ namespace Transport_System
 
                         break;
                 }
-                var btnOther = CodeTecFunctions.Create_Button(txtRef.Height, Properties.Resources.img_Browse);
-                btnOther.Click += B_Click;
-                txtRef.Controls.Add(btnOther);
+                var button = CodeTecFunctions.Create_Button(txtRef.Height, Properties.Resources.img_Browse);
+                button.Click += B_Click;
+                txtRef.Controls.Add(button);
             }
             catch (Exception ex)
             {

@@ -29,18 +29,18 @@ namespace Transport_System
 
         private void B_Click(object sender, EventArgs e)
         {
-            using var o = new FrmChooseVehicle();
-            o.ChooseVehichle += F_ChooseVehichle;
-            o.ShowDialog();
+            using var frm = new FrmChooseVehicle();
+            frm.ChooseVehichle += F_ChooseVehichle;
+            frm.ShowDialog();
         }
 
         private void btnAddDriver_Click(object sender, EventArgs e)
         {
             if (!MyTools.HavePrivilege(MyPrivileges.Vehicle400.Driver, showMessage: true)) return;
-            var a = new FrmDrivers();
-            a.ShowDialog();
+            var frm = new FrmDrivers();
+            frm.ShowDialog();
             // The driver just added if there is one, otherwise the one chosen before.
-            var driverId = a.LastId > 0 ? a.LastId : cbxDriver.SelectedValue;
+            var driverId = frm.LastId > 0 ? frm.LastId : cbxDriver.SelectedValue;
 
             using (var ctx = new MyEntities())
             {
@@ -169,11 +169,11 @@ namespace Transport_System
         {
             try
             {
-                var B = CodeTecFunctions.Create_Button(txtRef.Height, Resources.img_Browse);
-                B.Click += B_Click;
+                var button = CodeTecFunctions.Create_Button(txtRef.Height, Resources.img_Browse);
+                button.Click += B_Click;
                 // The browse button sits inside the read-only reference box and is sized to its
                 // height.
-                txtRef.Controls.Add(B);
+                txtRef.Controls.Add(button);
             }
             catch (Exception ex)
             {

@@ -118,24 +118,24 @@ namespace Transport_System
                 // This loop walks the chosen vehicle's documents only (the rows shown), not all of
                 // Local. Removing a stored entity makes SaveChanges delete its row, and
                 // removing a new one discards it.
-                foreach (var a in _docs.ToList())
+                foreach (var doc in _docs.ToList())
                 {
-                    if (a.type_of_document_id == null)
+                    if (doc.type_of_document_id == null)
                     {
-                        _ctx.docs_vehicle.Local.Remove(a);
+                        _ctx.docs_vehicle.Local.Remove(doc);
                     }
 
-                    if (a.finished_date == null)
+                    if (doc.finished_date == null)
                     {
-                        _ctx.docs_vehicle.Local.Remove(a);
+                        _ctx.docs_vehicle.Local.Remove(doc);
                     }
 
-                    if (a.signal_date == null)
+                    if (doc.signal_date == null)
                     {
-                        _ctx.docs_vehicle.Local.Remove(a);
+                        _ctx.docs_vehicle.Local.Remove(doc);
                     }
 
-                    a.vehicle_id = VehicleId;
+                    doc.vehicle_id = VehicleId;
                 }
 
                 _ctx.SaveChanges();
@@ -146,9 +146,9 @@ namespace Transport_System
 
                 Close();
             }
-            catch (Exception ee)
+            catch (Exception ex)
             {
-                MyInformation.Msg.ShowErrorMessageWithLog(ee, true);
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
             }
         }
 
@@ -196,9 +196,9 @@ namespace Transport_System
 
                     _rowIndex = e.RowIndex;
                     _colIndex = e.ColumnIndex;
-                    var oRectangle = dataGridView1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
-                    _cellDateTimePicker.Location = oRectangle.Location;
-                    _cellDateTimePicker.Width = oRectangle.Width;
+                    var rectangle = dataGridView1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                    _cellDateTimePicker.Location = rectangle.Location;
+                    _cellDateTimePicker.Width = rectangle.Width;
 
                     try
                     {
@@ -345,12 +345,12 @@ namespace Transport_System
 
                 // The header is filled from the first document. A vehicle with no documents leaves
                 // it empty.
-                var f = _docs.FirstOrDefault();
-                if (f != null)
+                var firstDoc = _docs.FirstOrDefault();
+                if (firstDoc != null)
                 {
-                    txtRef.Text = f.vehicles.@ref;
+                    txtRef.Text = firstDoc.vehicles.@ref;
 
-                    txtVehicle.Text = f.vehicles.vehicle_make.make_name + @" " + f.vehicles.vehicle_model.model_name;
+                    txtVehicle.Text = firstDoc.vehicles.vehicle_make.make_name + @" " + firstDoc.vehicles.vehicle_model.model_name;
                 }
             }
             catch (Exception ex)

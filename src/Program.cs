@@ -20,7 +20,7 @@ namespace Transport_System
             #endregion
 
             #region MySQL Initialize
-            string BinFolder = CodeTecFunctions.GetMySQL_BinPath();
+            string binFolder = CodeTecFunctions.GetMySQL_BinPath();
 
             // A running mysqld process, however it was started, skips all service handling; the
             // service is only checked or created when no such process exists.
@@ -34,7 +34,7 @@ namespace Transport_System
                 else
                 {
                     // The bin folder is used only here, to register a new service.
-                    CodeTecMySQLService.CreateMySQLService(BinFolder);
+                    CodeTecMySQLService.CreateMySQLService(binFolder);
                     // Waits a fixed second so the newly created service is registered before it is
                     // started.
                     Thread.Sleep(1000);
@@ -48,8 +48,8 @@ namespace Transport_System
                 Directory.CreateDirectory(MyBackup.DefaultBackupDirectory);
             #endregion
 
-            foreach (string appfile in Directory.GetFiles(Application.StartupPath, "*.exe"))
-                MyTools.EncryptFile(appfile);
+            foreach (string appFile in Directory.GetFiles(Application.StartupPath, "*.exe"))
+                MyTools.EncryptFile(appFile);
 
             // Both calls must come before the first form is created, or
             // SetCompatibleTextRenderingDefault throws.
