@@ -1,7 +1,5 @@
 #region
 
-#region
-
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,8 +14,6 @@ using Transport_System.Properties;
 using Transport_System.Tools;
 using ChooseVehichleEventArgs = Transport_System.Tools.MyEvents.ChooseVehichleEventArgs;
 using State = Transport_System.Tools.MyTypes.State;
-
-#endregion
 
 #endregion
 
