@@ -16,7 +16,7 @@ namespace Transport_System.Tests
         {
             List<string> vehicleTypes;
             using (var db = new MyEntities())
-                vehicleTypes = db.others.Where(o => o.type == 1).Select(o => o.name).ToList();
+                vehicleTypes = db.others.Where(o => o.type == (int)MyTypes.TypeOthers.Vehicle).Select(o => o.name).ToList();
             var frm = new FrmOtherTables(MyTypes.TypeOthers.Document);
             frm.Show();
             var grid = Find<DataGridView>(frm, "dataGridView1");
@@ -30,7 +30,7 @@ namespace Transport_System.Tests
             Assert.Equal(((others)grid.Rows[0].DataBoundItem).name, grid.EditingControl?.Text);
             type.SelectedItem = type.Items.Cast<MyClasses.MyTypes>().First(t => t.Type == (int)MyTypes.TypeOthers.Document);
             using (var db = new MyEntities())
-                Assert.Equal(vehicleTypes, db.others.Where(o => o.type == 1).Select(o => o.name).ToList());
+                Assert.Equal(vehicleTypes, db.others.Where(o => o.type == (int)MyTypes.TypeOthers.Vehicle).Select(o => o.name).ToList());
         }
 
         [Fact]
